@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Data;
+using System.Windows.Markup;
+using MDMS_Common.Helper;
+
+
+namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ValueConverter
+{
+    /// <summary>
+    /// Shows a stored whole number with three decimal places and turns edited text back into that
+    /// whole number.
+    /// </summary>
+    class DecimalPointConverter3Digits : IValueConverter
+    {
+
+        public object Convert(object pValue, Type pTargetType, object pArameter, System.Globalization.CultureInfo pCulture)
+        {
+            string pValueString = pValue.ToString();
+
+            return ConvertHelper.SetDecimalPoint(pValueString, 3);
+        }
+
+        public object ConvertBack(object pValue, Type pTargetType, object pArameter, System.Globalization.CultureInfo pCulture)
+        {
+            string pValueString = pValue.ToString();
+            pValueString = pValueString.Replace("." , "");     // remove tausend separator
+            // With both marks removed, the decimal point goes too, so "1.234" becomes "1234" and
+            // maps back to the whole number 1234.
+            pValueString = pValueString.Replace("," , "");     // remove tausend separator
+
+            return (int)ConvertHelper.StringToDecimal(pValueString);
+        }
+    } // DecimalPointConverter3Digits
+
+
+}

@@ -1,0 +1,537 @@
+using GUI_Common_Journal.Status;
+using MDMS_Common.DTO;
+using MDMS_Common.DTO.BackupRestore;
+using MDMS_Common.DTO.Cashregister;
+using MDMS_Common.DTO.Cashregister.Registry;
+using MDMS_Common.DTO.Cashregister.Registry.FunctionCodeDefinition;
+using MDMS_Common.DTO.Cashregister.Registry.FunctionCodeDefinition.Decisions.MachineTypeSelection;
+using MDMS_Common.DTO.Cashregister.Registry.FunctionCodeDefinition.EditorKind;
+using MDMS_Common.DTO.ChangeLog;
+using MDMS_Common.DTO.Configuration;
+using MDMS_Common.DTO.Configuration.Logo;
+using MDMS_Common.DTO.Configuration.Text;
+using MDMS_Common.DTO.Configuration.Text.Contend;
+using MDMS_Common.DTO.Configuration.Text.Image;
+using MDMS_Common.DTO.Configuration.System.Customization;
+using MDMS_Common.DTO.Configuration.System.Functions;
+using MDMS_Common.DTO.Configuration.User;
+using MDMS_Common.DTO.Dataloader.Integration;
+using MDMS_Common.DTO.Export;
+using MDMS_Common.DTO.Feedback;
+using MDMS_Common.DTO.Journal;
+using MDMS_Common.DTO.Manufacturer.ECRModel;
+using MDMS_Common.DTO.Manufacturer.ECRModel.Firmware;
+using MDMS_Common.DTO.Manufacturer.ECRModel.Service;
+using MDMS_Common.DTO.SoftwareConfiguration;
+using MDMS_Common.Enum;
+using MDMS_Common.Enum.SoftwareSwitches;
+using MDMS_Common.Helper;
+using MDMS_Core.Service;
+using MDMS_GUI.GuiHelper;
+using MDMS_GUI.LanguageManager;
+using MDMS_GUI.ViewModel.Modules.CashregisterModules;
+using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Export;
+using MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalDeposition;
+using MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer.Exporter;
+using MDMS_GUI.ViewModel.Modules.PlatformModules.ChangeLogViewing;
+using MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.CashregisterJournalData;
+using MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.SoftwareUpdate;
+using MDMS_GUI.ViewModel.Modules.PlatformModules.MainScreen;
+using MDMS_GUI.ViewModel.Modules.PlatformModules.ManufacturerModelLibrary;
+using MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareConfiguration;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Configuration;
+using System.Windows;
+
+namespace MDMS_GUI.DataAccess
+{
+    /// <summary>
+    /// A facade enabling data access to the MDMS core
+    /// </summary>
+    public class DataFacade : ALoadingStatusReportingGUIComponentVM
+    {
+        //initialized with property may throw Exceptions, so a singleton pattern is used here
+        #region Variables
+
+        private static DataFacade mInstance;
+
+        #endregion
+
+
+        #region EventHandling
+        public delegate void DataLoadingChangedEvent(object pSender, DataLoadingEventArgs pArgs);
+
+        public event DataLoadingChangedEvent DataLoadingChanged;
+
+        /// <summary>
+        /// Fires a data loading event
+        /// </summary>
+        public void OnDataLoading(DataLoadingEventArgs pPargs)
+        {
+            // The handler is copied to a local first, so a subscriber leaving between the null
+            // check and the call cannot cause a null invocation.
+            DataLoadingChangedEvent handler = DataLoadingChanged;
+            if (handler != null) handler(this, pPargs);
+        }
+
+        /// <summary>
+        /// CurrentState defaults to empty when a load ends, unless a state text is passed in.
+        /// </summary>
+        public class DataLoadingEventArgs
+        {
+            public bool IsDataLoading { get; set; }
+            public string CurrentState { get; set; }
+        }
+        #endregion
+
+        #region Metadata
+        /// <summary>
+        /// Any failure is logged as a warning and gives null. The loading state is reset in both
+        /// cases.
+        /// </summary>
+        public ViewModel.Components.CashRegister.Metadata.ECRMetaDataVM GetECRMetadata(ViewModel.Components.CashRegister.CashRegisterVM pCr)
+        {
+            SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingMetadata"));
+
+            ViewModel.Components.CashRegister.Metadata.ECRMetaDataVM ecrMetaData = null;
+            try
+            {
+                ecrMetaData = new ViewModel.Components.CashRegister.Metadata.ECRMetaDataVM(ServiceFactory.Instance.LocalCashRegisterService.GetECRMetadata(pCr.Model));
+            }
+            catch (Exception ex)
+            {
+                Log.Warn(ex);
+            }
+            SetIsDataLoading(false);
+            return ecrMetaData;
+        }
+
+
+        #endregion
+
+        #region CashRegister
+        public bool CashRegisterIsAlreadyManaged(ViewModel.Components.CashRegister.CashRegisterVM pCr)
+        {
+            SetIsDataLoading(true, "Prüfe ob verwaltete Kasse");
+            // This raises an event directly without touching the counter. Only the
+            // SetIsDataLoading pair decides when loading ends.
+            OnDataLoading(new DataLoadingEventArgs { IsDataLoading = true });
+            var result = ServiceFactory.Instance.LocalCashRegisterService.CashRegisterExists(pCr.ToDataTransferObject());
+            SetIsDataLoading(false);
+            return result;
+        }
+
+        public ViewModel.Components.CashRegister.CashRegisterVM StoreRegister(ViewModel.Components.CashRegister.CashRegisterVM pRegister)
+        {
+            if (pRegister == null)
+            {
+                throw new ArgumentNullException("pRegister");
+            }
+            SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_PersistingData"));
+            var ecr = pRegister.ToDataTransferObject();
+            if (ecr == null)
+            {
+                throw new Exception();
+            }
+            // Metadata is created when it is missing, so the version stamp below always has an
+            // object to write to.
+            if (ecr.MDMSMetadata == null)
+            {
+                ecr.MDMSMetadata = new MDMS_Common.DTO.Cashregister.MDMSMetadata.MDMSMetadata();
+            }
+            // The stored register records the application version read from the "Version" app
+            // setting.
+            ecr.MDMSMetadata.MDMSVersion = ConfigurationManager.AppSettings.Get("Version");
+            ServiceFactory.Instance.LocalCashRegisterService.Store(ecr);
+            SetIsDataLoading(false);
+            // The same view model that was passed in is returned. It is not rebuilt from what was
+            // stored.
+            return pRegister;
+        }
+
+        public ViewModel.Components.CashRegister.List.CashregisterListVM GetAllCashRegister()
+        {
+            SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
+            var result = new ViewModel.Components.CashRegister.List.CashregisterListVM();
+            try
+            {
+                // An empty filter is passed, and a null result gives an empty list.
+                var ecrList = ServiceFactory.Instance.LocalCashRegisterService.GetAll("");
+                if (ecrList != null)
+                {
+                    foreach (CashRegister ecr in ecrList)
+                    {
+                        result.Add(new ViewModel.Components.CashRegister.CashRegisterVM(ecr));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // The error is wrapped, logged and rethrown. The exception leaves before
+                // SetIsDataLoading(false), so the counter is not decremented on this path.
+                Exception exception = new Exception("Error while fetching all ECR", ex);
+                Log.Error(exception);
+                throw exception;
+            }
+            SetIsDataLoading(false);
+            return result;
+        }
+
+        public void DeleteCashregister(ViewModel.Components.CashRegister.CashRegisterVM pCashRegisterVM)
+        {
+            // A null view model or a null model is ignored without an error. No loading state is
+            // raised for a delete.
+            if (pCashRegisterVM == null || pCashRegisterVM.Model == null) { return; }
+
+            ServiceFactory.Instance.LocalCashRegisterService.DeleteCashregister(pCashRegisterVM.Model);
+        }
+
+        #endregion 
+
+        #region Constructors
+
+        public static DataFacade Instance
+        {
+            get
+            {
+                // The instance is created on first access, so the status subscription in the
+                // constructor is made once for it.
+                return mInstance ?? (mInstance = new DataFacade());
+            }
+        }
+
+
+        private DataFacade()
+        {
+            ServiceFactory.Instance.StatusChanged += ServiceFactoryStatusChangedHandler;
+        }
+
+        private void ServiceFactoryStatusChangedHandler(object pPsender, StatusChangedEventArgs pPargs)
+        {
+            // Core status changes are forwarded through the base class so the interface sees them.
+            RethrowStatusChangedHandler(pPsender,pPargs);
+        }
+
+        #endregion
+
+        #region ModelLibrary
+
+        public ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM GetAllECRModels()
+        {
+            ObservableCollection<ECRModelDTO> LibEntryListDtos = ServiceFactory.Instance.ManufacturerService.GetAllModel();
+            ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM libEntryListVM = new ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM(LibEntryListDtos);
+            return libEntryListVM;
+        }
+
+        #endregion
+        #region Feedback
+        public void SendFeedBack(FeedbackInformationDTO pFeedbackInformationDTO)
+        {
+            try
+            {
+                SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_Sending"));
+                ServiceFactory.Instance.FeedBackService.SendFeedback(pFeedbackInformationDTO);
+                SetIsDataLoading(false);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                MessageBox.Show(LanguageManager.LanguageManager.GetValueByName("Feedback_FeedbackWasNotSend") + ": " + ex.Message);
+                SetIsDataLoading(false);
+                return;
+            }
+			// The success message is shown only when a feedback medium was chosen. Failures return
+			// earlier with their own message.
+			if(pFeedbackInformationDTO.FeedbackMedium != FeedbackMedium.NoMedium)
+			{
+				MessageBox.Show(LanguageManager.LanguageManager.GetValueByName("Feedback_FeedbackWasSend"));
+			}
+        }
+        #endregion
+        #region Export
+
+        public ObservableCollection<ExportFormatVM> GetAvailableJournalExportFormats()
+        {
+            List<ExportFormatDTO> result = ServiceFactory.Instance.FileExportService.GetJournalExportFormats();
+            ObservableCollection<ExportFormatVM> returnValue = new ObservableCollection<ExportFormatVM>();
+            foreach (ExportFormatDTO data in result)
+            {
+                // Description is treated as a language key and overwritten in place with its
+                // localized text on the returned DTO.
+                data.Description = LanguageManager.LanguageManager.GetValueByName(data.Description);
+                returnValue.Add(new ExportFormatVM(data));
+            }
+            return returnValue;
+        }
+
+        #endregion
+
+        #region Other
+        public List<string> GetAllSerials()
+        {
+            List<string> result = ServiceFactory.Instance.LocalCashRegisterService.GetAllSerials();
+            return result;
+        }
+
+        private SoftwareConfigurationVM SoftwareConfigurationCache { get; set; }
+
+        public SoftwareConfigurationVM GetSoftwareConfiguration()
+        {
+            // After the first call, the same cached view model is returned until
+            // StoreSoftwareConfiguration replaces it after a failed store.
+            if (SoftwareConfigurationCache != null) { return SoftwareConfigurationCache; }
+            SoftwareConfigurationVM result = new SoftwareConfigurationVM(ServiceFactory.Instance.SoftwareConfigurationService.GetSoftwareConfiguration());
+            SoftwareConfigurationCache = result;
+            return result;
+        }
+
+        /// <summary>
+        /// This always reads from the service and bypasses the cache.
+        /// </summary>
+        public SoftwareConfigurationDTO GetSoftwareConfigurationAsDTO()
+        {
+            return ServiceFactory.Instance.SoftwareConfigurationService.GetSoftwareConfiguration();
+        }
+
+        public SoftwareConfigurationDTO StoreSoftwareConfiguration(SoftwareConfigurationVM pConfiguration)
+        {
+            try
+            {
+                // On success the service result is returned and the cache is left as it was.
+                return ServiceFactory.Instance.SoftwareConfigurationService.Store(pConfiguration.ToDataTransferObject());
+            }
+            catch (Exception ex)
+            {
+                string language = LanguageManager.LanguageManager.GetValueByName("Configuration_ConfigurationCouldNotBeChanged");
+                MessageBox.Show(language + " " + ex.Message);
+                Log.Error(language, ex);
+            }
+            // This point is reached only after the store failed and the user was told. The cache
+            // then holds the unsaved view model, and its model is returned.
+            SoftwareConfigurationCache = pConfiguration;
+            return pConfiguration.Model;
+        }
+
+        public void SaveAsCustomTemplate(ViewModel.Components.CashRegister.Configuration.CashregisterConfigurationVM pConfig)
+        {
+            SetIsDataLoading(true, "Schreibe Kassenunabhängige Vorlage");
+            // The view model is converted to a DTO before storing. ImportCustomTemplate stores the
+            // model itself.
+            CashregisterConfiguration config = pConfig.ToDataTransferObject();
+            ServiceFactory.Instance.TemplateService.StoreAsCustomTemplate(config);
+            SetIsDataLoading(false);
+        }
+
+        public void ExportConfigurationTemplate(string pFileSystempath, string pFilename)
+        {
+            SetIsDataLoading(true, "Exportiere Kassenunabhängige Vorlage");
+            ServiceFactory.Instance.TemplateService.ExportTemplate(pFileSystempath, pFilename);
+            SetIsDataLoading(false);
+        }
+
+        public void ImportCustomTemplate(ViewModel.Components.CashRegister.Configuration.CashregisterConfigurationVM pConfig)
+        {
+            SetIsDataLoading(true, "Importiere Kassenunabhängige Vorlage");
+            // This uses the model object directly, unlike SaveAsCustomTemplate, so the new
+            // CreationDate (local time) is written onto the caller's model.
+            CashregisterConfiguration config = pConfig.Model;
+            config.CreationDate = DateTime.Now;
+            ServiceFactory.Instance.TemplateService.StoreAsCustomTemplate(config);
+            SetIsDataLoading(false);
+        }
+
+
+        private int NumberLoadingThreads { get; set; }
+
+        /// <summary>
+        /// Nested loads share one indicator. Each true call adds one to the counter and each false
+        /// call takes one off, and "not loading" is raised only when the count reaches zero or
+        /// below. Two overlapping loads give 1, 2, 1, 0, so the indicator clears only after the
+        /// second one ends. Each true call needs exactly one false call, or the indicator stays on.
+        /// </summary>
+        private void SetIsDataLoading(bool pB, string pCurrentState = "")
+        {
+            if (pB)
+            {
+
+                NumberLoadingThreads++;
+                OnDataLoading(new DataLoadingEventArgs { IsDataLoading = true, CurrentState = pCurrentState });
+            }
+            else
+            {
+                // The check is <= 0 rather than == 0, so a surplus false call still raises the
+                // "not loading" event.
+                NumberLoadingThreads--;
+                if (NumberLoadingThreads <= 0)
+                {
+                    OnDataLoading(new DataLoadingEventArgs { IsDataLoading = false, CurrentState = pCurrentState });
+                }
+            }
+        }
+
+        public ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Export.ECRConfigurationExportResultVM ExportECRConfiguration(ConfigurationExportParameter pPara)
+        {
+           
+            ECRConfigurationExportResultDTO result = null;
+
+            try
+            {
+                // If the export fails, result stays null and the returned view model wraps null.
+                // No loading state is raised here.
+                result = ServiceFactory.Instance.ECRConfigurationExportService.Export(pPara);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                MessageBox.Show("Fehler beim exportieren: " + ex.Message);
+            }
+            return new ECRConfigurationExportResultVM(result);
+        }
+
+        #endregion
+
+        #region SoftwareConfiguration
+
+        #region Hardware
+        public string GetSDDevice()
+        {
+            return ServiceFactory.Instance.CommunicationDeviceService.GetSDCardDevice();
+        }
+
+        public int GetActualECRComport()
+        {
+            return ServiceFactory.Instance.CommunicationDeviceService.GetECRComportNumber();
+        }
+
+        public ObservableCollection<ViewModel.Components.CommunicationMediumSelection.Elements.CommunicationMediumVM> GetCommunicationMediums()
+        {
+            ObservableCollection<ViewModel.Components.CommunicationMediumSelection.Elements.CommunicationMediumVM> result = new ObservableCollection<ViewModel.Components.CommunicationMediumSelection.Elements.CommunicationMediumVM>();
+
+
+
+            // A null result from the service gives an empty collection.
+            List<CommunicationMedium> dtos = ServiceFactory.Instance.CommunicationDeviceService.GetMediums();
+            if (dtos != null)
+            {
+                foreach (CommunicationMedium dto in dtos)
+                {
+                    result.Add(new ViewModel.Components.CommunicationMediumSelection.Elements.CommunicationMediumVM(dto));
+                }
+            }
+
+
+
+            return result;
+        }
+        #endregion
+
+        public List<ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Export.ECRConfigurationExportFormatVM> GetECRConfigurationExportFormats()
+        {
+            // The list from the service is used without a null check.
+            List<ConfigurationExportFormatDTO> result = ServiceFactory.Instance.ECRConfigurationExportService.GetFormats();
+            List<ECRConfigurationExportFormatVM> vMs = new List<ECRConfigurationExportFormatVM>();
+            foreach (ConfigurationExportFormatDTO item in result)
+            {
+                vMs.Add(new ECRConfigurationExportFormatVM(item));
+            }
+            return vMs;
+        }
+
+        #region ChangeLog
+
+        /// <summary>
+        /// This is static and needs no instance. A missing change log or missing lines give an
+        /// empty collection.
+        /// </summary>
+        public static ObservableCollection<string> GetChangeLog()
+        {
+            ChangeLogDTO result = ServiceFactory.Instance.SoftwareUpdateService.GetChangeLog();
+            ObservableCollection<string> returnValue = new ObservableCollection<string>();
+            if (result != null && result.Lines != null)
+            {
+                foreach (string line in result.Lines)
+                {
+                    returnValue.Add(line);
+                }
+            }
+            return returnValue;
+        }
+        #endregion
+        #endregion
+
+        public MDMS_Common.DTO.Export.ExportResult ExportCashregister(ExportParamterDTO pPara)
+        {
+            // Both the parameter and its register are required before the loading state is raised,
+            // so a rejected call leaves the counter unchanged.
+            if (pPara == null)
+            {
+                throw new ArgumentNullException("pPara");
+            }
+            if (pPara.CashRegisterToExport == null)
+            {
+                throw new ArgumentException("CashRegister cannot be null");
+            }
+
+            SetIsDataLoading(true, "Exportiere");
+            var result = ServiceFactory.Instance.FileExportService.Export(pPara);
+            SetIsDataLoading(false);
+            return result;
+        }
+
+        #region ECRFunctions
+        public FunctionDTO GetFunctionMetadata(FunctionDTO pFunction)
+        {
+            return ServiceFactory.Instance.ECRFunctionService.GetFunctionMetadata(pFunction);
+        }
+        #endregion
+
+        #region Template
+
+        public FunctionDTO GetFunctionByName(string pFunctionName, CashRegister pRegister)
+        {
+            return ServiceFactory.Instance.LocalCashRegisterService.GetECRFunctionByName(pRegister, pFunctionName);
+        }
+
+        #endregion
+
+        #region ECRLogo
+        public List<string> ValidationLogo(ViewModel.Components.CashRegister.Configuration.Logo.LogoVM pLogoVM)
+        {
+            ECRLogoDTO dto = pLogoVM.ToDataTransferObject();
+            // The logo's cash register sits three owner levels up. If that chain is incomplete, an
+            // empty list is returned, meaning no validation messages.
+            if (pLogoVM.Owner == null || pLogoVM.Owner.Owner == null || pLogoVM.Owner.Owner.Owner == null)
+            {
+                return new List<string>();
+            }
+            CashRegister cr = pLogoVM.Owner.Owner.Owner.Model;
+            return ServiceFactory.Instance.ValidationService.ValidateLogo(dto, cr, pLogoVM.IsHeader);
+        }
+        #endregion
+
+
+
+        #region Journal
+
+        public bool JournalExists(ViewModel.Components.CashRegister.CashRegisterVM pCashRegisterVM)
+        {
+            // Unlike DeleteCashregister, a null view model throws here.
+            if (pCashRegisterVM == null) { throw new ArgumentNullException("pCashRegisterVM"); }
+            return ServiceFactory.Instance.CashregisterJournalService.JournalExists(pCashRegisterVM.Model);
+        }
+
+        #endregion
+
+        #region MainScreen
+
+        public SoftwareInformationVM GetSoftwareInformation()
+        {
+            var ds = ServiceFactory.Instance.SoftwareConfigurationService.GetSoftwareInformation();
+
+            return new SoftwareInformationVM(ds);
+        }
+        #endregion
+    }
+}
