@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using TSE_GUICommon.GUI_Settings;
 
 namespace MDMS_GUI.ViewModel.Components.DataValidation
 {

@@ -2,8 +2,6 @@ using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Departmen
 using System;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using MDMS_GUI.ViewModel.Interface;
-using MDMS_GUI.ViewModel.Json;
 
 namespace MDMS_GUI.ViewModel.Components.TextFilter
 {

@@ -208,7 +208,7 @@ namespace MDMS_GUI.DataAccess
             ServiceFactory.Instance.StatusChanged += ServiceFactoryStatusChangedHandler;
         }
 
-        private void ServiceFactoryStatusChangedHandler(object pPsender, StatusChangedEventArgs pPargs)
+        private void ServiceFactoryStatusChangedHandler(object pPsender, Common_Journal.General.StatusReporting.AStatusReportingComponent.StatusChangedEventArgs pPargs)
         {
             // Core status changes are forwarded through the base class so the interface sees them.
             RethrowStatusChangedHandler(pPsender,pPargs);
@@ -220,7 +220,7 @@ namespace MDMS_GUI.DataAccess
 
         public ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM GetAllECRModels()
         {
-            ObservableCollection<ECRModelDTO> LibEntryListDtos = ServiceFactory.Instance.ManufacturerService.GetAllModel();
+            var LibEntryListDtos = ServiceFactory.Instance.ManufacturerService.GetAllModel();
             ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM libEntryListVM = new ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM(LibEntryListDtos);
             return libEntryListVM;
         }

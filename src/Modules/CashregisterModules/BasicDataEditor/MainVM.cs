@@ -45,8 +45,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.BasicDataEditor
 
 		public override void SetIsUseable()
 		{
-			// The module is always usable, with an empty reason text.
-			SetIsUseable(true, "");
+			SetIsUseable(SelectedCashregister != null, "keine Kasse ausgewählt");
 		}
 
 		#endregion

@@ -17,8 +17,8 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterEditor
         public CashRegisterEditorVM(MainVM pOwner)
             : base(Module.CashRegisterEditor, new CashRegisterEditorMain(), pOwner)
         {
-            SetCaption("Module_CashregisterMainMenu_Caption", pIsLanguageKey: true);
-            SetDescription("Module_CashregisterMainMenu_Description", pIsLanguageKey: true);
+            SetCaption("Module_CashregisterMainMenu_Caption", pTranslate: true);
+            SetDescription("Module_CashregisterMainMenu_Description", pTranslate: true);
             IconPath = "pack://application:,,,/Image/ECRImages/ECR-1880_Flat.png";
         }
 

@@ -66,7 +66,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.Document
             // its file extension. This guard does not check that the file exists.
             if (Model != null && !string.IsNullOrEmpty(Model.Path))
             {
-                Process.Start(new FileInfo(Model.Path).FullName);
+                Process.Start(new ProcessStartInfo(new FileInfo(Model.Path).FullName) { UseShellExecute = true });
             }
         }
 

@@ -20,8 +20,8 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer
         public JournalViewerModuleVM(MainVM pOwner)
             : base(Module.JournalViewer, new JournalViewer(), pOwner)
         {
-            SetCaption("ECRMainMenu_ViewJournal", pIsLanguageKey: true);
-            SetDescription("ECRMainMenu_ViewJournal_Description", pIsLanguageKey: true);
+            SetCaption("ECRMainMenu_ViewJournal", pTranslate: true);
+            SetDescription("ECRMainMenu_ViewJournal_Description", pTranslate: true);
             IconPath = "pack://application:,,,/Image/Journal_Anzeigen.png";
         }
         #endregion
@@ -50,7 +50,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer
             else
             {
                 // This tooltip text is fixed, not a language key.
-                SetIsUseable(pIsUseable:false, pToolTipText: "keine Kasse ausgewählt");
+                SetIsUseable(pModuleUseable:false, pNotUseableText: "keine Kasse ausgewählt");
             }
         }
 

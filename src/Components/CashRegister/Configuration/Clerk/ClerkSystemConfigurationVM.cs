@@ -190,6 +190,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Clerk
             }
         }
         private EnumVM<EntryType> mClerkEntryType;
+        private EnumVM<ActiveInactive> mSystemActivity;
 
         public EnumVM<ActiveInactive> SystemActivity
         {

@@ -143,7 +143,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             {
                 if (this.mAllNamesToLowercaseCommand == null)
                 {
-                    this.mAllNamesToLowercaseCommand = new RelayCommand(this.AllNamesToLowercaseCommandExecute, this.AllNamesToLowercaseCommandCanExecute);
+                    this.mAllNamesToLowercaseCommand = new RelayCommand(this.AllNamesToLowercaseCommandExecute, AllNamesToLowercaseCommandCanExecute);
 
                 }
                 return this.mAllNamesToLowercaseCommand;
@@ -208,8 +208,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             // A new department gets a placeholder name, Hash set to YES, group 1, and an ID one
             // above the current highest.
             DepartmentVM pItem = new DepartmentVM(new Department(), this);
-            pItem.Model.Name = "Neue Warengruppe";
-            pItem.Hash.SelectValue(YesNo.YES);
+            pItem.Name = "Neue Warengruppe";
+            pItem.Hash.SelectValue(YesNo.Yes);
             pItem.Model.DepartmentGroupID = 1;
             pItem.Model.DepartmentID = this.GetFreeID();
             this.Departments.Add(pItem);

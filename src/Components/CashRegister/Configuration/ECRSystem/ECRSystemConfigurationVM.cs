@@ -22,12 +22,10 @@ using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.PrintOp
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.PrintOptions.Report;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.SecuritySettings;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.TableOptions;
-using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.AccumulatedReports;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.ChargeDiscount;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.TaxConfiguration;
 using MDMS_GUI.ViewModel.Components.EnumSelection;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General;
-using MDMS_GUI.ViewModel.Components.Common;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -1608,6 +1606,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem
             // in a mode that disables them.
             Model.GraphicalHeaderPrint = this.GraphicalHeaderPrint.GetEnum();
             Model.DatePrintActivity = this.DatePrintActivity.GetEnum();
+            Model.TimePrintActivity = this.TimePrintActivity.GetEnum();
             Model.JournalActivity = this.JournalActivity.GetEnum();
             Model.ElectronicJournalPrintMode = this.ElectronicJournalPrintMode.GetEnum();
             Model.ElectronicJournalInputMode = this.ElectronicJournalInputMode.GetEnum();

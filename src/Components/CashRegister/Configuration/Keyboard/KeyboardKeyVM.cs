@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Media;
 using Common_Journal;
 using GongSolutions.Wpf.DragDrop;
-using GUI_Common_Journal.Common.List;
 using GUI_Common_Journal.Common.ListViewModel;
 using MDMS_Common.DTO.Configuration.Department;
 using MDMS_Common.DTO.Configuration.KeyboardLayout;
@@ -829,6 +828,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
             foreach (DepartmentVM department in Owner.Owner.Owner.DepartmentConfiguration.Departments.Items) {
                 if (department.Model.DepartmentID == pDepartment.DepartmentID) {
                     return department;
+                }
+            }
+            // A department on another page of the department list gets a view model of its own.
+            foreach (Department department in Owner.Owner.Owner.DepartmentConfiguration.Departments.Model) {
+                if (department.DepartmentID == pDepartment.DepartmentID) {
+                    return new DepartmentVM(department, Owner.Owner.Owner.DepartmentConfiguration);
                 }
             }
             throw new ArgumentException("Department not found");

@@ -226,6 +226,11 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists
             if(this.Model == null)
                 this.Model = new PopUpAndMacroListConfigurationDTO();
 
+            // Lists never shown are built here, from the model, before its lists are cleared.
+            _ = this.MacroList;
+            _ = this.FunctionList;
+            _ = this.PopUpPluList;
+
             if (this.Model.Macros == null)
                 this.Model.Macros = new List<MDMS_Common.DTO.Configuration.System.MacroDTO>();
             this.Model.Macros.Clear();

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System;
 using System.Windows.Forms;
 using MDMS_Common.Enum;
-using MDMS_GUI.ViewModel.CashregisterModules.CashregisterGrid;
 using MessageBox = System.Windows.MessageBox;
 
 namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterEditor.Functions

@@ -75,10 +75,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Dra
                 {
                     List<string> options = new List<string>() { "An", "Aus" };
                     this.mAlarm = new EnumVM<ECRConfigurationSwitches.OnOff>("Alarm wenn Lade offen", options, "Löst einen Alarm aus, wenn die Lade x Sekunden (siehe Timer) offen ist.");
-                    mAlarm.SelectValue(Model.AlarmOnOff);
                     // The handler is attached only when the alarm is built here. An EnumVM
                     // assigned through the setter gets no handler.
                     mAlarm.SelectedValueChanged += new EnumVM<ECRConfigurationSwitches.OnOff>.SelectedValueChangedEvent(AlarmChanged);
+                    mAlarm.SelectValue(Model.AlarmOnOff);
                 }
                 return mAlarm;
 

@@ -476,11 +476,16 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
         }
 
         /// <summary>
-        /// Scans only the current page and returns 0 when the page is empty.
+        /// Scans the whole list and the current page (which may hold departments not yet written
+        /// back) and returns 0 when both are empty.
         /// </summary>
         public long GetHighestID()
         {
             long result = 0;
+            foreach (Department dep in (IEnumerable<Department>)this.Model ?? new Department[0])
+            {
+                result = Math.Max(result, dep == null ? 0 : dep.DepartmentID);
+            }
 
             if(base.Items != null)
             {

@@ -42,7 +42,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
                     this.mPrice = new CurrencyValueVM(this.Model.Price, 2, CurrencyCode.EUR, false, 6, 2);
 
                     var value = this.PositiveNegativeEnum.GetEnum();
-                    this.mPrice.SetNegative(value == PositiveNegative.NEGATIVE);
+                    this.mPrice.SetNegative(value == PositiveNegative.Negative);
                 }
 
                 return this.mPrice;
@@ -104,7 +104,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
                     // Built once from Model.DepartmentColor. DepartmentListVM sets this to null to
                     // force a rebuild after changing the colour in Model.
                     this.mColorSelection = new ColorSelectionVM();
-                    this.mColorSelection.SelectColor(this.Model.DepartmentColor);
+                    this.mColorSelection.SelectColor((System.Windows.Media.Color)this.Model.DepartmentColor);
                 }
 
                 return this.mColorSelection;
@@ -420,7 +420,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
         private void PositiveNegativeChangedHandler(object psender, EnumVM<PositiveNegative>.SelectedValueChangedEventArgs pargs)
         {
             var enumValue = this.PositiveNegativeEnum.GetEnum();
-            this.Price.SetNegative(enumValue == PositiveNegative.NEGATIVE);
+            this.Price.SetNegative(enumValue == PositiveNegative.Negative);
         }
 
         #endregion

@@ -596,7 +596,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu
             PluVM newPlu = new PluVM(pPLUNew, Owner);
             InitPaging(20);
             SetPageByIndex(Model.IndexOf(pPLUNew));
-            SelectItem(newPlu, false);
+            SelectItem(System.Linq.Enumerable.FirstOrDefault(Items, p => p.Model == pPLUNew) ?? newPlu, false);
         }
     }
 }

@@ -258,6 +258,19 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
         public KeyMap Model { get; set; }
 
         /// <summary>
+        /// The keys of the grid in item order.
+        /// </summary>
+        public KeyMap ToDataTransferObject()
+        {
+            this.Model = new KeyMap();
+            foreach (KeyboardKeyVM key in this.Items)
+            {
+                this.Model.Add(key.ToDataTransferObject());
+            }
+            return this.Model;
+        }
+
+        /// <summary>
         /// Without an owner or layout metadata, only Model is replaced. The grid, key placement and
         /// available levels stay as they were.
         /// </summary>

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using GUI_Common_Journal.Common.ListViewModel;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu;
-using MDMS_GUI.ViewModel.Components.Common;
 using MDMS_GUI.ViewModel.Components.EnumSelection;
 using MDMS_Common.Enum;
 using System.Windows;

@@ -102,7 +102,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists.Pl
         /// <returns>PopUpPluListDTO data transfer object.</returns>
         public override MDMS_Common.DTO.Configuration.System.PopUpPluListDTO ToDataTransferObject()
         {
-            // Model.Plus is reused and refilled in place from the current Plus items.
+            // Model.Plus is reused and refilled in place from the current Plus items, in their order.
             if (this.Model == null)
                     this.Model = new PopUpPluListDTO();
             
@@ -110,9 +110,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists.Pl
                 this.Model.Plus = new List<PluDTO>();
 
             this.Model.Plus.Clear();
-            foreach (MDMS_Common.DTO.Configuration.Plu.PluDTO lPlu in this.Plus.ToDataTransferObject())
+            foreach (PluVM lPlu in this.Plus.Items)
             {
-                this.Model.Plus.Add(lPlu);
+                this.Model.Plus.Add(lPlu.ToDataTransferObject());
             }            
 
             return this.Model;
@@ -154,14 +154,15 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists.Pl
         }
 
         /// <summary>
-        /// Linear search that returns the first PLU with a matching ID, or null when there is none.
+        /// Linear search of the whole PLU list (not only its shown page) that returns the first PLU
+        /// with a matching ID, or null when there is none.
         /// </summary>
         private PluVM GetPluByID(long pPluID)
         {
-            foreach (MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluVM lPlu in this.Owner.PluList.Items)
+            foreach (PluDTO lPlu in this.Owner.PluList.Model)
             {
-                if (lPlu.Model.PluID == pPluID)
-                    return lPlu;
+                if (lPlu.PluID == pPluID)
+                    return new PluVM(lPlu, this.Owner.Owner.PLUConfiguration);
             }
 
             return null;

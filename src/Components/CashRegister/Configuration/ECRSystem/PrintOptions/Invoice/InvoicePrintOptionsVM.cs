@@ -353,10 +353,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Pri
                 if (mTaxPrint == null)
                 {
                     mTaxPrint = new EnumVM<YesNo>("Steuer", mPrintNotPrintCaption, "Druckt die Berechnung der Steuern auf dem Bon");
-                    mTaxPrint.SelectValue(Model.TaxPrint);
                     // The enable handler is attached only when this getter creates the instance.
                     // An EnumVM assigned through the setter gets no handler.
                     mTaxPrint.SelectedValueChanged += TaxPrintSelectedValueChanged;
+                    mTaxPrint.SelectValue(Model.TaxPrint);
                 }
                 return mTaxPrint;
             }

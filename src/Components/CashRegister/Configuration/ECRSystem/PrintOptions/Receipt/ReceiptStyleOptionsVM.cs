@@ -3,7 +3,7 @@ using MDMS_Common.DTO.Configuration.System;
 using MDMS_Common.Enum.ECRConfigurationSwitches;
 using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.EnumSelection;
-using TSE_GUICommon.General;
+using GUI_Common_Journal.Common;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.PrintOptions.Receipt
 {

@@ -1,0 +1,9 @@
+namespace MDMS_Common.DTO.Configuration.Text.Image
+{
+    /// <summary>
+    /// First-commit files import this namespace (using lines only); no type of it is used.
+    /// </summary>
+    public static class NamespaceDoc
+    {
+    }
+}

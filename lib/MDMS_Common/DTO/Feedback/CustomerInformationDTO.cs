@@ -1,0 +1,10 @@
+namespace MDMS_Common.DTO.Feedback
+{
+    /// <summary>
+    /// Who sends a feedback.
+    /// </summary>
+    public class CustomerInformationDTO
+    {
+        public string EMail { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// General font size of printouts.
+    /// </summary>
+    public enum FontSize
+    {
+        NormalSize,
+        SmallSize
+    }
+}

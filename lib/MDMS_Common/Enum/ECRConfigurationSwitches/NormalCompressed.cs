@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// Print size: normal or small.
+    /// </summary>
+    public enum NormalCompressed
+    {
+        Normal,
+        Compressed
+    }
+}

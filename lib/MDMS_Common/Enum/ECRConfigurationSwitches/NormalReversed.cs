@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// Display mode of the LCD: normal or inverted.
+    /// </summary>
+    public enum NormalReversed
+    {
+        Normal,
+        Reversed
+    }
+}

@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// Allowed or not allowed.
+    /// </summary>
+    public enum OkNo
+    {
+        Ok,
+        No
+    }
+}

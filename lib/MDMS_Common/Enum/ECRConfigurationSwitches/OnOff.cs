@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// Switch on or off.
+    /// </summary>
+    public enum OnOff
+    {
+        On,
+        Off
+    }
+}

@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// Key tone on or off.
+    /// </summary>
+    public enum SoundNoSound
+    {
+        Sound,
+        NoSound
+    }
+}

@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// What the consecutive receipt number counts.
+    /// </summary>
+    public enum TransactionTicket
+    {
+        Transaction,
+        Ticket
+    }
+}

@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.ECRConfigurationSwitches
+{
+    /// <summary>
+    /// Yes or no.
+    /// </summary>
+    public enum YesNo
+    {
+        Yes,
+        No
+    }
+}

@@ -1,0 +1,11 @@
+namespace MDMS_Common.Enum.SoftwareSwitches
+{
+    /// <summary>
+    /// Long or short form of a list view.
+    /// </summary>
+    public enum ViewSize
+    {
+        Long,
+        Short
+    }
+}
