@@ -11,13 +11,6 @@ using MDMS_Common.Rks;
 using MDMS_Common.Helper;
 using MDMS_Core.Service;
 using MDMS_Core.Service.System;
-using TSE_GUICommon.GUI;
-using TSE_GUICommon.GUI.Components.ComboBox;
-using TSE_GUICommon.GUI.Components.MessageBox;
-using TSE_GUICommon.GUI.Constants;
-using TSE_GUICommon.GUI.Languages;
-using TSE_GUICommon.GUI.Utils;
-using TSE_GUICommon.GUI.ViewModel;
 using MDMS_Helper_Versioning.DataTypes;
 
 namespace MDMS_GUI.ViewModel.Bootstrapper

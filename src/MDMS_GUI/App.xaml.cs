@@ -14,6 +14,8 @@ namespace MDMS_GUI
 
         public App()
         {
+            // Reads the log4net section of App.config (Log\Log.txt in the program folder).
+            log4net.Config.XmlConfigurator.Configure(LogManager.GetRepository(typeof(App).Assembly));
             if (Dispatcher != null) Dispatcher.UnhandledException += OnDispatcherUnhandledException;
         }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using GUI_Common_Journal.Common;
-using GUI_Common_Journal.Journal;
+using GUI_Common_Journal.JournalModels.StandardJournal;
 using MDMS_Common.DTO.Cashregister;
 using MDMS_Common.DTO.Cashregister.Documents;
 using MDMS_Common.DTO.Cashregister.ExternalTools;
@@ -122,8 +122,13 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
             catch (Exception e)
             {
                 Log.Error(e);
-                MessageBox.Show("Kasse konnte nicht gespeichert werden: " + e.Message);
+                ShowStoreError(e);
             }
+        }
+
+        private static void ShowStoreError(Exception pException)
+        {
+            MessageBox.Show("Kasse konnte nicht gespeichert werden: " + pException.Message);
         }
 
         public void Delete()

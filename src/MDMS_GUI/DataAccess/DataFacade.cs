@@ -27,17 +27,12 @@ using MDMS_Common.Enum;
 using MDMS_Common.Enum.SoftwareSwitches;
 using MDMS_Common.Helper;
 using MDMS_Core.Service;
-using MDMS_GUI.GuiHelper;
 using MDMS_GUI.LanguageManager;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Export;
-using MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalDeposition;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer.Exporter;
-using MDMS_GUI.ViewModel.Modules.PlatformModules.ChangeLogViewing;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.CashregisterJournalData;
-using MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.SoftwareUpdate;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.MainScreen;
-using MDMS_GUI.ViewModel.Modules.PlatformModules.ManufacturerModelLibrary;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareConfiguration;
 using System;
 using System.Collections.Generic;
@@ -458,6 +453,36 @@ namespace MDMS_GUI.DataAccess
             }
             return returnValue;
         }
+
+        private Helper_Versioning.DataTypes.SoftwareVersionNumber mLatestSoftwareVersion;
+
+        public Helper_Versioning.DataTypes.SoftwareVersionNumber GetCurrentSoftwareVersion()
+        {
+            return ServiceFactory.Instance.SoftwareConfigurationService.GetSoftwareInformation().Version;
+        }
+
+        /// <summary>
+        /// The newest version in the update folder, read again when forced or not read yet; null when there is none.
+        /// </summary>
+        public Helper_Versioning.DataTypes.SoftwareVersionNumber GetLatestSoftwareVersion(bool pForceRefresh)
+        {
+            if (pForceRefresh || mLatestSoftwareVersion == null)
+            {
+                mLatestSoftwareVersion = ServiceFactory.Instance.SoftwareUpdateService.GetLatestSoftwareVersion();
+            }
+            return mLatestSoftwareVersion;
+        }
+
+        public bool NewerSoftwareVersionAvailable()
+        {
+            Helper_Versioning.DataTypes.SoftwareVersionNumber latest = GetLatestSoftwareVersion(false);
+            return latest != null && latest.CompareTo(GetCurrentSoftwareVersion()) > 0;
+        }
+
+        public System.IO.FileInfo DownloadNewVersion()
+        {
+            return ServiceFactory.Instance.SoftwareUpdateService.DownloadNewVersion();
+        }
         #endregion
         #endregion
 
@@ -522,6 +547,16 @@ namespace MDMS_GUI.DataAccess
             return ServiceFactory.Instance.CashregisterJournalService.JournalExists(pCashRegisterVM.Model);
         }
 
+        /// <summary>
+        /// The register's journal, all of it or the part the date filter names.
+        /// </summary>
+        public GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM LoadJournal(ViewModel.Components.CashRegister.CashRegisterVM pCashRegisterVM, Common_Journal.JournalModels.StandardJournal.Current.JournalFilter.DateFilter.DateFilterDTO pDateFilter)
+        {
+            SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
+            var journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegisterVM.Model, pDateFilter);
+            SetIsDataLoading(false);
+            return new GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM(journal);
+        }
         #endregion
 
         #region MainScreen

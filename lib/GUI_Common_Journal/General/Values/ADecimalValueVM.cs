@@ -7,9 +7,10 @@ namespace GUI_Common_Journal.General.Values
 {
     /// <summary>
     /// An editable decimal amount that a register keeps as an integer without decimal point
-    /// (12,50 with precision 2 is 1250). The sign is kept apart from the amount, so a price can be
-    /// switched between positive and negative without retyping it. Input is limited to
-    /// MaxIntegerDigits digits before and MaxDecimalPlaces digits after the decimal point.
+    /// (12,50 with precision 2 is 1250). The sign only shows how the amount is booked (e.g. a
+    /// negative article); the register keeps it in its own switch, so the amount itself stays
+    /// unsigned. Input is limited to MaxIntegerDigits digits before and MaxDecimalPlaces digits
+    /// after the decimal point.
     /// </summary>
     public abstract class ADecimalValueVM : ABaseVM
     {
@@ -61,7 +62,7 @@ namespace GUI_Common_Journal.General.Values
         }
 
         /// <summary>
-        /// The amount with its sign, as the register gets it.
+        /// The amount with its sign, for display.
         /// </summary>
         public decimal SignedValue
         {
@@ -94,17 +95,17 @@ namespace GUI_Common_Journal.General.Values
         }
 
         /// <summary>
-        /// The signed amount with its precision; GetAsIntegerRemovedPrecision gives the register's
-        /// integer form.
+        /// The amount with its precision; GetAsIntegerRemovedPrecision gives the register's integer
+        /// form.
         /// </summary>
         public DecimalValue ToDataTransferObject()
         {
-            return new DecimalValue(SignedValue, Precision);
+            return new DecimalValue(mValue, Precision);
         }
 
         public override string ToString()
         {
-            return ToDataTransferObject().ToString();
+            return new DecimalValue(SignedValue, Precision).ToString();
         }
         #endregion
     }

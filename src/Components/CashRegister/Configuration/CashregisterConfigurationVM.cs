@@ -286,11 +286,24 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
 				Model.LogoConfiguration = LogoConfiguration.ToDataTransferObject();
 			}
 
+			if(Model.KeyboardLayoutConfiguration != null)
+			{
+				WriteLayoutConfiguration();
+			}
+
 			if(PopUpAndMacroListConfiguration != null)
 			{
 				Model.PopUpAndMacroListConfiguration = PopUpAndMacroListConfiguration.ToDataTransferObject();
 			}
 			return Model;
+		}
+
+		/// <summary>
+		/// The keyboard layout goes back into the model like the other sections.
+		/// </summary>
+		private void WriteLayoutConfiguration()
+		{
+			Model.KeyboardLayoutConfiguration = LayoutConfiguration.ToDataTransferObject();
 		}
 
 		/// <summary>

@@ -5,18 +5,13 @@ using System.Windows.Controls;
 using MDMS_Common;
 using MDMS_Common.Enum;
 using MDMS_GUI.DataAccess;
-using MDMS_GUI.ViewModel.Components.BindingConverter.PDF;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration;
-using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Interface;
-using MDMS_GUI.ViewModel.Modules.Cashregistermodules.PDF;
 using MDMS_GUI.ViewModel.Modules.Common;
 using GUI_Common_Journal.Common;
 using GUI_Common_Journal.Common.ListViewModel;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.ConfigurationManager;
-using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Import;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Transfer;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareConfiguration;
-using MDMS_Common.Enum.CashRegisterConfiguration;
 using System;
 using System.Diagnostics;
 using MDMS_Common.Exception;
@@ -76,7 +71,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
 		    {
 		        if (SelectedCashregister != null)
 		        {
-                    CashRegister lEcr = SelectedCashregister.Model;
+                    MDMS_Common.DTO.Cashregister.CashRegister lEcr = SelectedCashregister.Model;
                     // A register without model data leaves the result of the edition check
                     // unchanged.
                     if (lEcr == null || lEcr.CashregisterModel == null) return;
@@ -279,7 +274,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             if (SelectedCashregister == null) return;
             if (SelectedCashregister.Model == null) return;
 
-            CashRegister lModel = SelectedCashregister.Model;
+            MDMS_Common.DTO.Cashregister.CashRegister lModel = SelectedCashregister.Model;
             CashregisterModelMetadata lMetaData;
             if (lModel.CashregisterModel != null)
                 lMetaData = lModel.CashregisterModel.Metadata;

@@ -13,8 +13,8 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.Tools
             : base(Module.ExternalTools, new ExternalToolsView(), pOwner)
         {
             // Caption and description are plain text, not language keys.
-            SetCaption("Externe Tools", pIsLanguageKey:false);
-            SetDescription("Zeigt externe Programme für diese Kasse an, falls welche verfügbar sind", pIsLanguageKey: false);
+            SetCaption("Externe Tools", pTranslate:false);
+            SetDescription("Zeigt externe Programme für diese Kasse an, falls welche verfügbar sind", pTranslate: false);
             IconPath = "pack://application:,,,/Image/Tools-icon.png";
         }
         #endregion

@@ -5,7 +5,6 @@ using MDMS_Common.Enum;
 using MDMS_GUI.LanguageManager;
 using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.CashRegister;
-using MDMS_GUI.ViewModel.Components.Drag;
 using MDMS_GUI.ViewModel.Components.ModuleSelector;
 using MDMS_GUI.ViewModel.Modules.Common;
 
@@ -17,7 +16,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.CashRegisterEditor
     /// </summary>
     public class CashRegisterEditorVM : APlatformModule
     {
-        private ElectronicCashRegisterVM mSelectedCashregister;
+        private CashRegisterVM mSelectedCashregister;
         private ModuleSelectorVM mModuleSelector;
         private Visibility mConfigurationModuleVisibilty;
         public CashRegisterEditorVM(MainVM pOwner) : base(SoftwareSwitches.Module.CashRegisterEditor, new CashRegisterEditorMain(), pOwner)
@@ -27,23 +26,23 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.CashRegisterEditor
             IconPath = "pack://application:,,,/Image/ECRImages/ECR-1880_Flat.png"; 
 
             // Takes the current selection once, then follows later changes through the browser's
-            // event.
-            this.SelectedCashregister = this.Owner.MainMenu.CashRegisterBrowser.SelectedCashRegister;
-            this.Owner.MainMenu.CashRegisterBrowser.SelectedCashRegisterChangedEvent += SelectedCashregisterChangedHandler;
+            // register list (the list the browser holds now; Refresh builds a new one).
+            this.SelectedCashregister = this.Owner.MainMenu.CashRegisterBrowser.GetSelectedRegister();
+            this.Owner.MainMenu.CashRegisterBrowser.LocalCashregister.Cashregister.SelectedItemChanged += SelectedCashregisterChangedHandler;
 
             SetIsUseable();
         }
 
-        private void SetIsUseable()
+        public override void SetIsUseable()
         {
             string reason = LanguageManager.LanguageManager.GetValueByName("General_NoCashregister");
-            SetIsUseable(Owner.MainMenu.CashRegisterBrowser.SelectedCashRegister != null, reason);
+            SetIsUseable(Owner.MainMenu.CashRegisterBrowser.GetSelectedRegister() != null, reason);
         }
 
-        private void SelectedCashregisterChangedHandler(object pPsender, MDMS_GUI.ViewModel.Components.CashRegisterBrowser.CashRegisterBrowserVM.SelectedCashRegisterChangedArgs pPargs)
+        private void SelectedCashregisterChangedHandler(object pPsender, MDMS_GUI.ViewModel.Components.CashRegister.List.CashregisterListVM.SelectedItemChangedEventArgs pPargs)
         {
             
-            this.SelectedCashregister = Owner.MainMenu.CashRegisterBrowser.SelectedCashRegister;
+            this.SelectedCashregister = Owner.MainMenu.CashRegisterBrowser.GetSelectedRegister();
             if (SelectedCashregister == null)
             {
                 // With no register selected the editor has nothing to show, so it switches back to
@@ -64,7 +63,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.CashRegisterEditor
             }                   
         }
 
-        public ElectronicCashRegisterVM SelectedCashregister
+        public CashRegisterVM SelectedCashregister
         {
             get
             {

@@ -1,8 +1,5 @@
 using System.Windows;
 using MDMS_GUI.ViewModel.Common;
-using MDMS_GUI.Util;
-using MDMS_GUI.ViewModel.Common.Console;
-using MDMS_GUI.ViewModel.Common.ConsoleMessages;
 using MDMS_GUI.ViewModel.Modules.Common;
 using MDMS_Common.Enum;
 using MDMS_Core.Service;
@@ -150,7 +147,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.MainScreen
                 // The parameter's text goes to the shell, so a URL opens in the default browser. A
                 // target that cannot be opened throws from Process.Start, and nothing here catches
                 // it.
-                Process.Start(pObj.ToString());
+                Process.Start(new ProcessStartInfo(pObj.ToString()) { UseShellExecute = true });
             }
         }
         /// <summary>

@@ -1,7 +1,5 @@
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.ViewModel.Common;
-using MDMS_GUI.ViewModel.Common.Console;
-using MDMS_GUI.ViewModel.Common.ConsoleMessages;
 
 using System.Windows;
 using System.Windows.Controls;

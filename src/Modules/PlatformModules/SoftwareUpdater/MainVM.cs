@@ -112,6 +112,11 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareUpdater
             ChangeLog = DataFacade.GetChangeLog();
         }
 
+        public override void SetIsUseable()
+        {
+            SetIsUseable(true);
+        }
+
         #region Bindable Properties
 
         /// <summary>

@@ -208,7 +208,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             // A new department gets a placeholder name, Hash set to YES, group 1, and an ID one
             // above the current highest.
             DepartmentVM pItem = new DepartmentVM(new Department(), this);
-            pItem.Name = "Neue Warengruppe";
+            pItem.Model.Name = "Neue Warengruppe";
+            pItem.Name = pItem.Model.Name;
             pItem.Hash.SelectValue(YesNo.Yes);
             pItem.Model.DepartmentGroupID = 1;
             pItem.Model.DepartmentID = this.GetFreeID();

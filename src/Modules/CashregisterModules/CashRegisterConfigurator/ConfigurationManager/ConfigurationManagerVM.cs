@@ -126,7 +126,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             // Nothing is opened when the export returns no result or no file.
             if(result != null && result.OutputFile != null)
             {
-                var proc = Process.Start(result.OutputFile.FullName);
+                var proc = Process.Start(new ProcessStartInfo(result.OutputFile.FullName) { UseShellExecute = true });
             }
         }
 
@@ -345,7 +345,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
         /// Callers must ensure a register is selected, otherwise accessing Model on the null view
         /// model throws.
         /// </summary>
-        private CashRegister GetSelectedCashregister()
+        private MDMS_Common.DTO.Cashregister.CashRegister GetSelectedCashregister()
         {
             return GetSelectedCashregisterVM().Model;
         }

@@ -12,7 +12,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer.ReceiptVi
     public class ReceiptViewerVM : ABaseVM
     {
         #region Fields
-        private readonly ACashregisterModule mModule;
+        private readonly System.Action mShowExporter;
         private StandardJournalVM mJournal;
         #endregion
 
@@ -23,7 +23,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer.ReceiptVi
         public ReceiptViewerVM(ACashregisterModule pModule)
             : this(pModule != null ? pModule.SelectedCashregister : null)
         {
-            mModule = pModule;
+            mShowExporter = () => ShowExporter(pModule);
         }
 
         public ReceiptViewerVM(CashRegisterVM pCashregister)
@@ -61,15 +61,15 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer.ReceiptVi
             StandardJournalVM lJournal = DataFacade.Instance.LoadJournal(Cashregister, null);
             Cashregister.Journal = lJournal;
             Journal = lJournal;
-            if (mModule != null && lJournal.JournalAlreadyLoaded)
+            if (mShowExporter != null && lJournal.JournalAlreadyLoaded)
             {
-                ShowExporter();
+                mShowExporter();
             }
         }
 
-        private void ShowExporter()
+        private static void ShowExporter(ACashregisterModule pModule)
         {
-            JournalViewerModuleVM lViewer = mModule as JournalViewerModuleVM;
+            JournalViewerModuleVM lViewer = pModule as JournalViewerModuleVM;
             if (lViewer != null)
             {
                 lViewer.Exporter.SetVisible();

@@ -1,6 +1,5 @@
 using GUI_Common_Journal.Common;
 using MDMS_Common.DTO.Dataloader.General;
-using MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.IngredientData;
 
 namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.General
 {

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using GUI_Common_Journal.Common;
+using GUI_Common_Journal.Status;
 
 using Common_Journal.General.StatusReporting;
 using Common_Journal.Storage;

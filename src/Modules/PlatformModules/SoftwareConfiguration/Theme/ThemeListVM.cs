@@ -1,7 +1,5 @@
 using MDMS_Common.DTO.SoftwareConfiguration.Theme;
 using MDMS_GUI.DataAccess;
-using MDMS_GUI.ViewModel.Common.Console;
-using MDMS_GUI.ViewModel.Common.ConsoleMessages;
 using GUI_Common_Journal.Common;
 using GUI_Common_Journal.Common.ListViewModel;
 

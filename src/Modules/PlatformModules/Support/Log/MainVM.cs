@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Windows;
 using MDMS_Common.Helper;
-using ABaseVM = MDMS_GUI.ViewModel.Common.ABaseVM;
 using Process = System.Diagnostics.Process;
-using RelayCommand = MDMS_GUI.ViewModel.Common.RelayCommand;
 
 namespace MDMS_GUI.ViewModel.Modules.PlatformModules.Support.Log
 {
@@ -99,7 +97,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.Support.Log
         private void OpenLogfileCommandExecute(object pObj)
         {
             // Opens the log with whatever program the shell associates with its extension.
-            Process.Start(mLogFile);
+            Process.Start(new System.Diagnostics.ProcessStartInfo(mLogFile) { UseShellExecute = true });
         }
 
         private bool OpenLogfileCommandCanExecute(object pObj)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using GUI_Common_Journal.Models;
 using MDMS_Common.DTO.Feedback;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.LanguageManager;

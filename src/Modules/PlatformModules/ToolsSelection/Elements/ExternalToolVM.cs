@@ -68,7 +68,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ToolsSelection.Elements
                     var fileInfo = new FileInfo(PathToManual);
                     // Process.Start on a document path opens it with the program associated to its
                     // file type.
-                    Process.Start(fileInfo.FullName);
+                    Process.Start(new ProcessStartInfo(fileInfo.FullName) { UseShellExecute = true });
                 }
             }
             catch (Exception e)

@@ -258,11 +258,15 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
         public KeyMap Model { get; set; }
 
         /// <summary>
-        /// The keys of the grid in item order.
+        /// Refills Model in place with the keys of the grid in item order.
         /// </summary>
         public KeyMap ToDataTransferObject()
         {
-            this.Model = new KeyMap();
+            if (this.Model == null)
+            {
+                this.Model = new KeyMap();
+            }
+            this.Model.Clear();
             foreach (KeyboardKeyVM key in this.Items)
             {
                 this.Model.Add(key.ToDataTransferObject());
