@@ -44,7 +44,7 @@ namespace MDMS.Tests
 
         public void Dispose()
         {
-            foreach (string lKey in new[] { AppSettingKey.DataDirectory, AppSettingKey.TemporaryDirectory, AppSettingKey.USBDirectory, AppSettingKey.SDCardDirectory, AppSettingKey.ProductVariant })
+            foreach (string lKey in new[] { AppSettingKey.DataDirectory, AppSettingKey.TemporaryDirectory, AppSettingKey.USBDirectory, AppSettingKey.SDCardDirectory })
             {
                 SetAppSetting(lKey, null);
             }
@@ -53,17 +53,17 @@ namespace MDMS.Tests
 
         #region Jobs
         /// <summary>
-        /// SetIsUseable: the edition comes from the setting ProductVariant, the model's data from the library.
+        /// SetIsUseable: the edition is the build's product variant (Professional only by the test's own call), the model's data from the library.
         /// ECR120/220 have the built-in screen; 1880 has an external tool, unusable while its file is missing;
         /// Silver31 is not programmable.
         /// </summary>
         [Fact]
-        public void GateReadsTheEditionFromTheSettingAndTheModelFromTheLibrary()
+        public void GateNeedsTheProfessionalEditionAndAProgrammableModel()
         {
-            SetAppSetting(AppSettingKey.ProductVariant, "Professional");
-            Assert.Equal(ProductVariant.Professional, DataFacade.Instance.GetSoftwareConfigurationAsDTO().SoftwareInformation.ProductVariant);
-            SetAppSetting(AppSettingKey.ProductVariant, null);
             Assert.NotEqual(ProductVariant.Professional, DataFacade.Instance.GetSoftwareConfigurationAsDTO().SoftwareInformation.ProductVariant);
+            ServiceFactory.Instance.SoftwareConfigurationService.ProductVariant = ProductVariant.Professional;
+            Assert.Equal(ProductVariant.Professional, DataFacade.Instance.GetSoftwareConfigurationAsDTO().SoftwareInformation.ProductVariant);
+            ServiceFactory.Instance.SoftwareConfigurationService.ProductVariant = ProductVariant.Mdms;
 
             CashregisterModelMetadata lEcr220 = Register("220", ECRModel.CashRegister_ECR220).Model.CashregisterModel.Metadata;
             Assert.True(lEcr220.IsProgrammable && lEcr220.IsProgrammableViaInteralGUI);

@@ -5,6 +5,7 @@ using System.Linq;
 using Common_Journal.General.Enumerals;
 using MDMS_Common.DTO.Cashregister;
 using MDMS_Common.DTO.Cashregister.ECRModel;
+using MDMS_Core.Service;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.ViewModel.Components.CashRegister;
 using MDMS_GUI.ViewModel.Components.CashRegister.ECRBaseData;
@@ -59,6 +60,7 @@ namespace MDMS.Tests
             DataFacade.Instance.DeleteCashregister(register);
             Assert.False(DataFacade.Instance.CashRegisterIsAlreadyManaged(register));
             Assert.Equal(new[] { "S2" }, DataFacade.Instance.GetAllSerials());
+            Assert.Null(ServiceFactory.Instance.LocalCashRegisterService.Load("S1"));
         }
 
         [Fact]

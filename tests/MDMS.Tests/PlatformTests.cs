@@ -34,13 +34,12 @@ namespace MDMS.Tests
             SetAppSetting(AppSettingKey.UpdateDirectory, mUpdate);
             SetAppSetting(AppSettingKey.TemporaryDirectory, null);
             SetAppSetting(AppSettingKey.ReleaseStadium, "Beta");
-            SetAppSetting(AppSettingKey.ProductVariant, "Mdms");
             SetAppSetting(AppSettingKey.Version, "1.2.0.0");
         }
 
         public void Dispose()
         {
-            foreach (string lKey in new[] { AppSettingKey.DataDirectory, AppSettingKey.UpdateDirectory, AppSettingKey.TemporaryDirectory, AppSettingKey.ReleaseStadium, AppSettingKey.ProductVariant, AppSettingKey.Version })
+            foreach (string lKey in new[] { AppSettingKey.DataDirectory, AppSettingKey.UpdateDirectory, AppSettingKey.TemporaryDirectory, AppSettingKey.ReleaseStadium, AppSettingKey.Version })
             {
                 SetAppSetting(lKey, mOriginal[lKey]);
             }

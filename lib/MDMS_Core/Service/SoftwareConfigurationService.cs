@@ -19,27 +19,28 @@ namespace MDMS_Core.Service
     public class SoftwareConfigurationService : AStatusReportingComponent
     {
         /// <summary>
-        /// Version, release stage and variant from the appSettings "Version", "ReleaseStadium", "ProductVariant";
-        /// a missing or unreadable stage or variant counts as Release and Standard.
+        /// The product variant this build is. The Professional edition is a purchase this build does not hold,
+        /// so nothing in the program changes it and no setting is read for it.
+        /// </summary>
+        public ProductVariant ProductVariant { get; set; } = ProductVariant.Mdms;
+
+        /// <summary>
+        /// Version and release stage from the appSettings "Version" and "ReleaseStadium" (a missing or unreadable
+        /// stage counts as Release), and the build's product variant.
         /// </summary>
         public SoftwareInformationDTO GetSoftwareInformation()
         {
             SoftwareRelease.ReleaseStadium lStadium;
-            ProductVariant lVariant;
             if (!Enum.TryParse(AppConfigHelper.ReadSetting(AppSettingKey.ReleaseStadium), true, out lStadium))
             {
                 lStadium = SoftwareRelease.ReleaseStadium.Release;
-            }
-            if (!Enum.TryParse(AppConfigHelper.ReadSetting(AppSettingKey.ProductVariant), true, out lVariant))
-            {
-                lVariant = ProductVariant.Standard;
             }
             return new SoftwareInformationDTO
             {
                 Version = Helper_Versioning.DataTypes.SoftwareVersionNumber.Parse(AppConfigHelper.ReadSetting(AppSettingKey.Version))
                           ?? new Helper_Versioning.DataTypes.SoftwareVersionNumber(),
                 Stadium = lStadium,
-                ProductVariant = lVariant
+                ProductVariant = ProductVariant
             };
         }
 
