@@ -7,7 +7,6 @@ using System.Windows.Threading;
 using GUI_Common_Journal.Common;
 using MDMS_Common.AppConfigurations;
 using MDMS_Common.DTO.System;
-using MDMS_Common.Rks;
 using MDMS_Common.Helper;
 using MDMS_Core.Service;
 using MDMS_Core.Service.System;

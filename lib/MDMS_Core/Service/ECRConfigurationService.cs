@@ -8,7 +8,7 @@ namespace MDMS_Core.Service
 {
     /// <summary>
     /// What a register model allows to be programmed (memory maxima, keyboard, functions, text and
-    /// logo sizes), from the data file ProgrammingMetadata.json.
+    /// logo sizes), from the model library file ModelLibrary.json.
     /// </summary>
     public class ECRConfigurationService : AStatusReportingComponent
     {

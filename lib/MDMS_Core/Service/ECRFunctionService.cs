@@ -8,7 +8,7 @@ using MDMS_Core.Service.Helper;
 namespace MDMS_Core.Service
 {
     /// <summary>
-    /// The register functions known to the program (catalogue in ProgrammingMetadata.json).
+    /// The register functions known to the program (catalogue in the model library file ModelLibrary.json).
     /// </summary>
     public class ECRFunctionService : AStatusReportingComponent
     {

@@ -35,7 +35,7 @@ namespace MDMS_Core.Service
             {
                 throw new FileNotFoundException("Die Modellbibliothek wurde nicht gefunden.", lFile);
             }
-            CashregisterModelList lModels = JsonFile.Read<CashregisterModelList>(lFile) ?? new CashregisterModelList();
+            CashregisterModelList lModels = (JsonFile.Read<ModelLibraryFile>(lFile) ?? new ModelLibraryFile()).Models ?? new CashregisterModelList();
             string lProgramDirectory = AppConfigHelper.ReadDirectory(DirectoryType.Program);
             foreach (CashregisterModel lModel in lModels.Where(p => p != null && p.Metadata != null))
             {
@@ -62,6 +62,14 @@ namespace MDMS_Core.Service
         public CashregisterModel GetModel(Common_Journal.General.Enumerals.ECRModel pModel)
         {
             return GetAllModel().FirstOrDefault(p => p != null && p.ModelName == pModel);
+        }
+
+        /// <summary>
+        /// The models part of the library file; its programming part is read by ProgrammingMetadataLibrary.
+        /// </summary>
+        internal class ModelLibraryFile
+        {
+            public CashregisterModelList Models { get; set; }
         }
 
         private static void ResolvePath(ExternalToolDTO pTool, string pProgramDirectory)

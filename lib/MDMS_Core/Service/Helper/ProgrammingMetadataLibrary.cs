@@ -9,13 +9,13 @@ using MDMS_Common.DTO.Configuration.System.Functions;
 namespace MDMS_Core.Service.Helper
 {
     /// <summary>
-    /// The data file ProgrammingMetadata.json beside this library: the catalogue of register functions
+    /// The programming part of the model library file (ModelLibrary.json) beside this library: the catalogue of register functions
     /// (name, code, macro use, group) and, per model, what it allows to be programmed. A model lists
     /// its available functions by name; they are completed from the catalogue.
     /// </summary>
     internal class ProgrammingMetadataLibrary
     {
-        public const string FileName = "ProgrammingMetadata.json";
+        public const string FileName = ManufacturerService.ModelLibraryFileName;
 
         private static string mText;
         private static Dictionary<string, FunctionDTO> mCatalogue;
@@ -23,7 +23,7 @@ namespace MDMS_Core.Service.Helper
 
         public List<FunctionDTO> Functions { get; set; }
 
-        public Dictionary<ECRModel, CashregisterProgrammingMetadata> Models { get; set; }
+        public Dictionary<ECRModel, CashregisterProgrammingMetadata> ProgrammingMetadata { get; set; }
 
         /// <summary>
         /// New objects from the file (its text is read once), so every caller gets its own.
@@ -44,7 +44,7 @@ namespace MDMS_Core.Service.Helper
             }
             ProgrammingMetadataLibrary lLibrary = JsonSerializer.Deserialize<ProgrammingMetadataLibrary>(mText, JsonFile.Options) ?? new ProgrammingMetadataLibrary();
             lLibrary.Functions = lLibrary.Functions ?? new List<FunctionDTO>();
-            lLibrary.Models = lLibrary.Models ?? new Dictionary<ECRModel, CashregisterProgrammingMetadata>();
+            lLibrary.ProgrammingMetadata = lLibrary.ProgrammingMetadata ?? new Dictionary<ECRModel, CashregisterProgrammingMetadata>();
             return lLibrary;
         }
 
@@ -83,7 +83,7 @@ namespace MDMS_Core.Service.Helper
         public CashregisterProgrammingMetadata GetModel(ECRModel pModel)
         {
             CashregisterProgrammingMetadata lMetadata;
-            if (!Models.TryGetValue(pModel, out lMetadata) || lMetadata == null)
+            if (!ProgrammingMetadata.TryGetValue(pModel, out lMetadata) || lMetadata == null)
             {
                 return null;
             }

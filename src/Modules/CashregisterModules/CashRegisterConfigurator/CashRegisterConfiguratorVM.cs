@@ -14,10 +14,8 @@ using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Tr
 using MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareConfiguration;
 using System;
 using System.Diagnostics;
-using MDMS_Common.Exception;
 using MDMS_Common.DTO.Cashregister;
 using MDMS_Common.DTO.Cashregister.ECRModel;
-using MDMS_Common.DTO.Cashregister.Validation;
 using MDMS_Helper_Versioning.DataTypes;
 
 namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator

@@ -1,8 +1,6 @@
 using GUI_Common_Journal.Common;
 using MDMS_Common.DTO.Configuration.Common;
 using MDMS_Common.DTO.Configuration.System;
-using MDMS_Common.DTO.Localisation;
-using MDMS_Common.Event.Window;
 using MDMS_GUI.LanguageManager;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Common;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu;

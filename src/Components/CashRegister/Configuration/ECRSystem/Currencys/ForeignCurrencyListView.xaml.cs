@@ -1,6 +1,5 @@
 using GUI_Common_Journal.Common;
 using MDMS_Common.Enum.ECRConfigurationSwitches;
-using MDMS_Common.Session;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using CR_TechnicalSecurityEngine.LogMessages.ApplicationData.Transaction.CashregisterSpecific.Invoice.Taxes;
-using CR_TechnicalSecurityEngine.LogMessages.FunctionData;
 using GUI_Common_Journal.Common;
 using log4net;
 using MDMS_Common.DTO.Configuration.System.TaxConfig;
-using MDMS_Common.Exceptions.DataExceptions;
 using MDMS_GUI.ViewModel.Components.EnumSelection;
 using GUI_Common_Journal.General.Values;
 using MDMS_GUI.ViewModel.Common;

@@ -8,7 +8,6 @@ using MDMS_Common.Enum;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Pin;
 using GUI_Common_Journal.Common;
 using System.ComponentModel;
-using MDMS_Common.DTO.Configuration.CashRegister;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk
 {

@@ -2,8 +2,6 @@ using GongSolutions.Wpf.DragDrop;
 using GUI_Common_Journal.Common;
 using MDMS_Common.DTO.Configuration.Plu;
 using MDMS_Common.DTO.Configuration.System;
-using MDMS_Common.DTO.Localisation;
-using MDMS_Common.Event.Window;
 using MDMS_GUI.LanguageManager;
 using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Common;
