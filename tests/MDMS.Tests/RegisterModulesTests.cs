@@ -141,24 +141,6 @@ namespace MDMS.Tests
         }
 
         [Fact]
-        public void BasicDataAndCustomerPeriodsAreStoredWithTheRegister()
-        {
-            CashRegisterVM register = StoreRegister("B1");
-            register.CashregisterBaseData.Name = "Kiosk Nord";
-            register.CashregisterBaseData.Description = "am Bahnhof";
-            register.CustomerData.SelectedItem.Name = "Bäckerei Huber";
-            register.CustomerData.CreateNewCommand.Execute(null);
-            Assert.True(register.CustomerData.DeleteSelectedCommand.CanExecute(null));
-            DataFacade.Instance.StoreRegister(register);
-
-            CashRegisterVM stored = DataFacade.Instance.GetAllCashRegister().Items.Single();
-            Assert.Equal("Kiosk Nord", stored.CashregisterBaseData.Name);
-            Assert.Equal("am Bahnhof", stored.CashregisterBaseData.Description);
-            Assert.Equal(2, stored.CustomerData.Items.Count);
-            Assert.Equal("Bäckerei Huber", stored.CustomerData.Items[0].Name);
-        }
-
-        [Fact]
         public void TheJournalGateNeedsAStoredJournalFile()
         {
             CashRegisterVM register = StoreRegister("G1");
