@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -72,10 +73,20 @@ namespace MDMS.Tests
             browser.LocalCashregister.Cashregister.SelectFirstItem();
             Assert.Equal("S1", browser.GetSelectedRegister().Model.Serial);
 
-            DataFacade.Instance.StoreRegister(NewRegister("S2", "Bar"));
+            DataFacade.Instance.StoreRegister(NewRegister("S2", null));
             browser.Refresh();
             Assert.Equal(2, browser.LocalCashregister.Cashregister.Items.Count);
             Assert.Equal("S1", browser.GetSelectedRegister().Model.Serial);
+
+            // A register without a name (as the data loader stores it) shows its serial; a stored rename is announced.
+            CashRegisterVM nameless = browser.LocalCashregister.Cashregister.Items.Single(p => p.Model.Serial == "S2");
+            Assert.Equal("S2", nameless.Name);
+            var changed = new List<string>();
+            nameless.PropertyChanged += (pSender, pArgs) => changed.Add(pArgs.PropertyName);
+            nameless.CashregisterBaseData.Name = "Bar";
+            nameless.Store();
+            Assert.Contains("Name", changed);
+            Assert.Equal("Bar", nameless.Name);
         }
 
         [Fact]

@@ -38,9 +38,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
         #region Properties
         public MDMS_Common.DTO.Cashregister.CashRegister Model { get; set; }
 
+        /// <summary>
+        /// The register's name; the serial number while it has none (a register from the data loader).
+        /// </summary>
         public string Name
         {
-            get { return CashregisterBaseData.Name; }
+            get { return string.IsNullOrEmpty(CashregisterBaseData.Name) ? Model.Serial : CashregisterBaseData.Name; }
         }
 
         public CashregisterBaseDataVM CashregisterBaseData
@@ -118,6 +121,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
             try
             {
                 DataFacade.Instance.StoreRegister(this);
+                ThrowPropertyChangedEvent("Name");
             }
             catch (Exception e)
             {

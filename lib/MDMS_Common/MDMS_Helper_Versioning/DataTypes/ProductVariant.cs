@@ -7,7 +7,6 @@ namespace MDMS_Helper_Versioning.DataTypes
     {
         Mdms,
         Dt2,
-        Standard,
         Professional
     }
 }

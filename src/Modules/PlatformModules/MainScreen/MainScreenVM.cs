@@ -172,6 +172,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.MainScreen
 
         void ShowSelectedJournalDataCommandExecute(object pObj)
         {
+            ThrowChangeModuleEvent(SoftwareSwitches.Module.PlatformDataloader);
         }
 
         bool ShowSelectedJournalDataCommandCanExecute(object pObj)

@@ -24,7 +24,6 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.CashregisterJour
         {
             // Starts from an empty model, so the parameterless form never holds a null Model.
             SetValues(null);
-            SetVisibilities();
         }
 
         private void SetVisibilities()
@@ -56,6 +55,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.CashregisterJour
             {
                 Add(new CashregisterDataLoaderResultVM(cashregisterDataloaderResult));
             }
+            SetVisibilities();
         }
 
         public CashregisterDataResultList ToDataTransferObject()

@@ -17,13 +17,8 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.SecurityData.Sec
             this.SetValues(pModel);
         }
 
-        /// <summary>
-        /// This runs before SetValues adds any items, since the model constructor chains here
-        /// first.
-        /// </summary>
         public SecurityDataResultListVM()
         {
-            this.SetVisibilities();
         }
         #endregion
 
@@ -40,6 +35,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.SecurityData.Sec
             {
                 this.Add(new SecurityDataResultVM(lModel));
             }
+            this.SetVisibilities();
         }
 
         #region Custom functions
