@@ -20,6 +20,7 @@ using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Logo;
 using Xunit;
+using PluDTO = MDMS_Common.DTO.Configuration.Plu.PluDTO;
 
 namespace MDMS.Tests
 {

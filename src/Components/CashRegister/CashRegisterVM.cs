@@ -33,6 +33,14 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
         {
             SetValues(pModel);
         }
+
+        /// <summary>
+        /// The same register record as the older view model holds.
+        /// </summary>
+        public static implicit operator CashRegisterVM(ElectronicCashRegisterVM pRegister)
+        {
+            return pRegister == null ? null : new CashRegisterVM(pRegister.Model);
+        }
         #endregion
 
         #region Properties

@@ -139,7 +139,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
             {
                 if (mCustomerData == null)
                 {
-                    mCustomerData = new CustomerDataVM(this.Model.CustomerData);
+                    mCustomerData = new CustomerDataVM(this.Model.CustomerData.Current);
                     string taxId = this.Model.TaxID;
                     mCustomerData.Model.TaxID = taxId;
                 }
@@ -291,7 +291,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
 
             if (CustomerData != null)
             {
-                Model.CustomerData = CustomerData.ToDataTransferObject();
+                Model.CustomerData.Current = CustomerData.ToDataTransferObject();
             }
             Model.Model = ECRModel.ToDataTransferObject();
 

@@ -2,6 +2,7 @@ using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Departmen
 using System;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace MDMS_GUI.ViewModel.Components.TextFilter
 {
@@ -22,6 +23,14 @@ namespace MDMS_GUI.ViewModel.Components.TextFilter
         /// pDepartments must not be null, because Count is read right away. With an empty list,
         /// SelectedDepartment stays null.
         /// </summary>
+        /// <summary>
+        /// Filter over the departments of an older department list.
+        /// </summary>
+        public FilterVM(ObservableCollection<CashRegister.Configuration.Departments.DepartmentVM> pDepartments)
+            : this(new ObservableCollection<DepartmentVM>(pDepartments.Select(p => (DepartmentVM)p)))
+        {
+        }
+
         public FilterVM(ObservableCollection<DepartmentVM> pDepartments) : this()
         {
             Departments = pDepartments;

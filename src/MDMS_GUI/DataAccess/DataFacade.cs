@@ -4,6 +4,7 @@ using MDMS_Common.DTO.Cashregister;
 using MDMS_Common.DTO.ChangeLog;
 using MDMS_Common.DTO.Configuration;
 using MDMS_Common.DTO.Configuration.Logo;
+using MDMS_Common.DTO.ConfigurationTypes;
 using MDMS_Common.DTO.Configuration.System.Customization;
 using MDMS_Common.DTO.Configuration.System.Functions;
 using MDMS_Common.DTO.Dataloader.Integration;
@@ -25,7 +26,9 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Configuration;
+using System.Linq;
 using System.Windows;
+using TaxClassification = CR_TechnicalSecurityEngine.LogMessages.ApplicationData.Transaction.CashregisterSpecific.Invoice.Taxes.TaxClassification;
 
 namespace MDMS_GUI.DataAccess
 {
@@ -543,6 +546,202 @@ namespace MDMS_GUI.DataAccess
             var journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegisterVM.Model, pDateFilter);
             SetIsDataLoading(false);
             return new GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM(journal);
+        }
+        #endregion
+
+        #region ConfigurationHistory
+        /// <summary>
+        /// The stored configurations of the register in their older form, newest first, at most
+        /// pMaxResults; Configs stays null when none is stored.
+        /// </summary>
+        public ViewModel.Components.CashRegister.ConfigurationHistory.ConfigurationHistoryVM GetConfigurationHistory(ViewModel.Components.CashRegister.ElectronicCashRegisterVM pRegister, int pMaxResults)
+        {
+            SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
+            CashregisterConfigurationList lConfigurations = ServiceFactory.Instance.LocalConfigurationService.Load(new MDMS_Core.Service.Configuration.LoadConfigurationParameter
+                                                                                                                 {
+                                                                                                                     ConfigurationSource = MDMS_Core.Service.Configuration.ConfigurationSource.Local,
+                                                                                                                     MaxResults = pMaxResults,
+                                                                                                                     CashRegister = pRegister.Model
+                                                                                                                 });
+            SetIsDataLoading(false);
+            ConfigurationHistoryDTO lHistory = new ConfigurationHistoryDTO();
+            if (lConfigurations.Count > 0)
+            {
+                lHistory.Configs = lConfigurations.Select(ToOlderConfiguration).ToList();
+            }
+            return new ViewModel.Components.CashRegister.ConfigurationHistory.ConfigurationHistoryVM(lHistory);
+        }
+
+        public ViewModel.Components.CashRegister.Configuration.ECRConfigurationVM ToVM(ECRConfigurationDTO pConfiguration)
+        {
+            return new ViewModel.Components.CashRegister.Configuration.ECRConfigurationVM(pConfiguration);
+        }
+
+        public bool CashRegisterHasConfguration(ViewModel.Components.CashRegister.ElectronicCashRegisterVM pRegister)
+        {
+            return ServiceFactory.Instance.LocalConfigurationService.Load(new MDMS_Core.Service.Configuration.LoadConfigurationParameter
+                                                                              {
+                                                                                  ConfigurationSource = MDMS_Core.Service.Configuration.ConfigurationSource.CurrentValue,
+                                                                                  CashRegister = pRegister.Model
+                                                                              }).Count > 0;
+        }
+
+        /// <summary>
+        /// The register with the edits of the older view model.
+        /// </summary>
+        public ViewModel.Components.CashRegister.ElectronicCashRegisterVM StoreRegister(ViewModel.Components.CashRegister.ElectronicCashRegisterVM pRegister)
+        {
+            StoreRegister(new ViewModel.Components.CashRegister.CashRegisterVM(pRegister.ToDataTransferObject()));
+            return pRegister;
+        }
+
+        /// <summary>
+        /// A stored programming in the older form: articles and departments are copied into their
+        /// older records, the other areas are shared.
+        /// </summary>
+        internal static ECRConfigurationDTO ToOlderConfiguration(CashregisterConfiguration pConfiguration)
+        {
+            ECRConfigurationDTO lResult = new ECRConfigurationDTO
+                                              {
+                                                  CreationDate = pConfiguration.CreationDate,
+                                                  BelongsToCashregister = pConfiguration.BelongsToCashregister,
+                                                  ClerkConfiguration = pConfiguration.ClerkConfiguration,
+                                                  SystemConfiguration = pConfiguration.SystemConfiguration,
+                                                  LogoConfiguration = pConfiguration.LogoConfiguration,
+                                                  LayoutConfiguration = pConfiguration.KeyboardLayoutConfiguration,
+                                                  PopUpAndMacroListConfiguration = pConfiguration.PopUpAndMacroListConfiguration,
+                                                  PLUConfiguration = new ECRPLUConfigurationDTO { Plus = new List<PluDTO>() },
+                                                  DepartmentConfiguration = new ECRDepartmentConfigurationDTO { Departments = new List<DepartmentDTO>(), DepartmentGroups = new List<DepartmentGroupDTO>() }
+                                              };
+            if (pConfiguration.PLUConfiguration != null && pConfiguration.PLUConfiguration.Plus != null)
+            {
+                foreach (MDMS_Common.DTO.Configuration.Plu.PluDTO lPlu in pConfiguration.PLUConfiguration.Plus)
+                {
+                    lResult.PLUConfiguration.Plus.Add(new PluDTO(lPlu, false) { TaxRate = ToOlderTaxrate(lPlu.StandardTaxrate), TakeOutTax = ToOlderTaxrate(lPlu.TakeOutTaxrate) });
+                }
+            }
+            if (pConfiguration.DepartmentConfiguration != null && pConfiguration.DepartmentConfiguration.Departments != null)
+            {
+                foreach (MDMS_Common.DTO.Configuration.Department.Department lDepartment in pConfiguration.DepartmentConfiguration.Departments)
+                {
+                    lResult.DepartmentConfiguration.Departments.Add(new DepartmentDTO
+                                                                        {
+                                                                            DepartmentID = lDepartment.DepartmentID,
+                                                                            Name = lDepartment.Name,
+                                                                            DepartmentGroupID = lDepartment.DepartmentGroupID,
+                                                                            NormalSingle = lDepartment.NormalSingle,
+                                                                            PositiveNegative = lDepartment.PositiveNegative,
+                                                                            Hash = lDepartment.Hash,
+                                                                            Halo = lDepartment.Halo,
+                                                                            Lalo = lDepartment.Lalo,
+                                                                            Taxrate = ToOlderTaxrate(lDepartment.Taxrate),
+                                                                            TakeOutTaxrate = ToOlderTaxrate(lDepartment.TakeOutTaxrate),
+                                                                            DepartmentColor = lDepartment.DepartmentColor
+                                                                        });
+                }
+            }
+            if (pConfiguration.DepartmentConfiguration != null && pConfiguration.DepartmentConfiguration.DepartmentGroups != null)
+            {
+                foreach (MDMS_Common.DTO.Configuration.Department.DepartmentGroup lGroup in pConfiguration.DepartmentConfiguration.DepartmentGroups)
+                {
+                    lResult.DepartmentConfiguration.DepartmentGroups.Add(new DepartmentGroupDTO { GroupID = lGroup.GroupID, Name = lGroup.Name, OutputLocation = lGroup.OutputLocation, OutputLocation1280 = lGroup.OutputLocation1280 });
+                }
+            }
+            return lResult;
+        }
+
+        /// <summary>
+        /// The programming an older configuration stands for: the shared areas, the older articles
+        /// and groups (which are records of the programming) and the departments copied back; the
+        /// tax rates come from the configuration's tax table.
+        /// </summary>
+        internal static CashregisterConfiguration ToConfiguration(ECRConfigurationDTO pConfiguration)
+        {
+            CashregisterConfiguration lResult = new CashregisterConfiguration { CreationDate = pConfiguration.CreationDate, BelongsToCashregister = pConfiguration.BelongsToCashregister };
+            lResult.ClerkConfiguration = pConfiguration.ClerkConfiguration ?? lResult.ClerkConfiguration;
+            lResult.SystemConfiguration = pConfiguration.SystemConfiguration ?? lResult.SystemConfiguration;
+            lResult.LogoConfiguration = pConfiguration.LogoConfiguration ?? lResult.LogoConfiguration;
+            lResult.KeyboardLayoutConfiguration = pConfiguration.LayoutConfiguration ?? lResult.KeyboardLayoutConfiguration;
+            lResult.PopUpAndMacroListConfiguration = pConfiguration.PopUpAndMacroListConfiguration ?? lResult.PopUpAndMacroListConfiguration;
+            MDMS_Common.DTO.Configuration.System.TaxConfig.TaxrateList lRates = lResult.SystemConfiguration.TaxConfiguration == null ? null : lResult.SystemConfiguration.TaxConfiguration.Taxrates;
+            if (pConfiguration.PLUConfiguration != null && pConfiguration.PLUConfiguration.Plus != null)
+            {
+                foreach (PluDTO lPlu in pConfiguration.PLUConfiguration.Plus)
+                {
+                    lPlu.StandardTaxrate = ToTaxrate(lPlu.TaxRate, lRates) ?? lPlu.StandardTaxrate;
+                    lPlu.TakeOutTaxrate = ToTaxrate(lPlu.TakeOutTax, lRates) ?? lPlu.TakeOutTaxrate;
+                    lResult.PLUConfiguration.Plus.Add(lPlu);
+                }
+            }
+            if (pConfiguration.DepartmentConfiguration != null && pConfiguration.DepartmentConfiguration.Departments != null)
+            {
+                foreach (DepartmentDTO lDepartment in pConfiguration.DepartmentConfiguration.Departments)
+                {
+                    lResult.DepartmentConfiguration.Departments.Add(ToDepartment(lDepartment, lRates));
+                }
+            }
+            if (pConfiguration.DepartmentConfiguration != null && pConfiguration.DepartmentConfiguration.DepartmentGroups != null)
+            {
+                lResult.DepartmentConfiguration.DepartmentGroups.AddRange(pConfiguration.DepartmentConfiguration.DepartmentGroups);
+            }
+            return lResult;
+        }
+
+        /// <summary>
+        /// The department of a programming that an older department stands for; its tax rates are
+        /// taken from pRates by class.
+        /// </summary>
+        internal static MDMS_Common.DTO.Configuration.Department.Department ToDepartment(DepartmentDTO pDepartment, MDMS_Common.DTO.Configuration.System.TaxConfig.TaxrateList pRates)
+        {
+            return new MDMS_Common.DTO.Configuration.Department.Department
+                       {
+                           DepartmentID = pDepartment.DepartmentID,
+                           Name = pDepartment.Name,
+                           DepartmentGroupID = pDepartment.DepartmentGroupID,
+                           NormalSingle = pDepartment.NormalSingle,
+                           PositiveNegative = pDepartment.PositiveNegative,
+                           Hash = pDepartment.Hash,
+                           Halo = pDepartment.Halo,
+                           Lalo = pDepartment.Lalo,
+                           Taxrate = ToTaxrate(pDepartment.Taxrate, pRates),
+                           TakeOutTaxrate = ToTaxrate(pDepartment.TakeOutTaxrate, pRates),
+                           DepartmentColor = pDepartment.DepartmentColor
+                       };
+        }
+
+        /// <summary>
+        /// The tax slot of a tax rate, by its class; the alternative (take-away) rate is the
+        /// reduced one, a tax-free rate the zero slot, and no rate the standard slot.
+        /// </summary>
+        private static ECRConfigurationSwitches.TaxRate ToOlderTaxrate(MDMS_Common.DTO.Configuration.System.TaxConfig.TaxRate pRate)
+        {
+            switch (pRate == null ? TaxClassification.Standard : pRate.TaxClassification)
+            {
+                case TaxClassification.Reduced:
+                case TaxClassification.Alternative:
+                    return ECRConfigurationSwitches.TaxRate.Reduced;
+                case TaxClassification.SpecialOne:
+                    return ECRConfigurationSwitches.TaxRate.SpecialOne;
+                case TaxClassification.SpecialTwo:
+                    return ECRConfigurationSwitches.TaxRate.SpecialTwo;
+                case TaxClassification.ZeroTax:
+                case TaxClassification.TaxFree:
+                    return ECRConfigurationSwitches.TaxRate.Zero;
+                default:
+                    return ECRConfigurationSwitches.TaxRate.Standard;
+            }
+        }
+
+        /// <summary>
+        /// The rate of the table whose class the slot names; null when the table has none.
+        /// </summary>
+        private static MDMS_Common.DTO.Configuration.System.TaxConfig.TaxRate ToTaxrate(ECRConfigurationSwitches.TaxRate pSlot, MDMS_Common.DTO.Configuration.System.TaxConfig.TaxrateList pRates)
+        {
+            TaxClassification lClass =
+                pSlot == ECRConfigurationSwitches.TaxRate.Zero
+                    ? TaxClassification.ZeroTax
+                    : (TaxClassification)Enum.Parse(typeof(TaxClassification), pSlot.ToString());
+            return pRates == null ? null : pRates.Find(p => p.TaxClassification == lClass);
         }
         #endregion
 

@@ -78,6 +78,19 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
 			Owner = pOwner;
 			SetValues(pModel);
 		}
+
+		/// <summary>
+		/// The programming an older configuration view model stands for, owned by its register;
+		/// the area records are shared with it.
+		/// </summary>
+		public static implicit operator CashregisterConfigurationVM(ECRConfigurationVM pConfiguration)
+		{
+			if (pConfiguration == null || pConfiguration.Model == null)
+			{
+				return null;
+			}
+			return new CashregisterConfigurationVM(DataAccess.DataFacade.ToConfiguration(pConfiguration.Model), pConfiguration.Owner);
+		}
 		#endregion
 
 		#region Properties

@@ -9,7 +9,6 @@ using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists;
 using System;
 using System.ComponentModel;
-using CommonGUIJournal;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
 {

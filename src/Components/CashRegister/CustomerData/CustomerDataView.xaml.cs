@@ -68,7 +68,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.CustomerData
 		/// </summary>
 		/// <param name="pModel">The model.</param>
 		/// <param name="pOwner">The owner.</param>
-		public CustomerDataVM(MDMS_Common.DTO.Cashregister.Customer.CustomerData pModel, CustomerDataListVM pOwner)
+		public CustomerDataVM(MDMS_Common.DTO.Cashregister.Customer.CustomerData pModel, CustomerDataListVM pOwner = null)
 		{
 			// Owner is stored first, so it is already set when SetValues runs.
 			Owner = pOwner;

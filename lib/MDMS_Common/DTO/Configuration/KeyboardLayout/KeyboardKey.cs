@@ -4,6 +4,8 @@ using MDMS_Common.Enum.SoftwareSwitches;
 
 namespace MDMS_Common.DTO.Configuration.KeyboardLayout
 {
+    using PluDTO = MDMS_Common.DTO.Configuration.Plu.PluDTO;
+
     /// <summary>
     /// One key of a register keyboard at column CoordX and row CoordY (both from 1): a fixed article
     /// on up to three levels, a fixed department, or a function. KeyboardKeyType names a fixed key

@@ -3,6 +3,8 @@ using MDMS_Common.DTO.Configuration.Plu;
 
 namespace MDMS_Common.DTO.Configuration.System
 {
+    using PluDTO = MDMS_Common.DTO.Configuration.Plu.PluDTO;
+
     /// <summary>
     /// A pop-up PLU list of the register: a numbered list of articles.
     /// </summary>

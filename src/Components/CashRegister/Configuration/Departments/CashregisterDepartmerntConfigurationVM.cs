@@ -64,7 +64,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             }
         }
 
-        public DepartmentGroupListVM Groups
+        public MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.Groups.DepartmentGroupListVM Groups
         {
             get
             {
@@ -73,7 +73,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
                 // next read rebuild it.
                 if (this.mGroups == null && this.Model != null)
                 {
-                    this.mGroups = new DepartmentGroupListVM(this.Model.DepartmentGroups);
+                    this.mGroups = new MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.Groups.DepartmentGroupListVM(this.Model.DepartmentGroups);
                 }
                 return this.mGroups;
             }
@@ -85,7 +85,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
         }
 
 
-        public DepartmentListVM Departments
+        public MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentListVM Departments
         {
             get
             {
@@ -93,7 +93,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
                 // the department list.
                 if (this.mDepartments == null && this.Model != null)
                 {
-                    this.mDepartments = new DepartmentListVM(this.Model.Departments, this);
+                    this.mDepartments = new MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentListVM(this.Model.Departments, this);
                 }
                 return this.mDepartments;
             }
@@ -125,7 +125,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
 
         public class EditDepartmentPluExecuteEventArgs
         {
-            public DepartmentVM SelectedDepartment { get; set; }
+            public MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM SelectedDepartment { get; set; }
         }
 
 
@@ -207,7 +207,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
         {
             // A new department gets a placeholder name, Hash set to YES, group 1, and an ID one
             // above the current highest.
-            DepartmentVM pItem = new DepartmentVM(new Department(), this);
+            MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM pItem = new MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM(new Department(), this);
             pItem.Model.Name = "Neue Warengruppe";
             pItem.Name = pItem.Model.Name;
             pItem.Hash.SelectValue(YesNo.Yes);

@@ -18,6 +18,10 @@ using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Common;
 using GUI_Common_Journal.Common;
 using GUI_Common_Journal.Common.ListViewModel;
 using MDMS_Common.DTO.Configuration;
+using DepartmentListVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentListVM;
+using PluListVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluListVM;
+using DepartmentVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM;
+using PluVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluVM;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
 {

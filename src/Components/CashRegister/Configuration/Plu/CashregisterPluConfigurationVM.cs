@@ -16,7 +16,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
         private bool mConfigIsSelected;
         private string mClerkReportPlusCaption;
         private string mPluCountCaption;
-        private PluListVM mPlus;
+        private MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluListVM mPlus;
         private RelayCommand mAllToLowerCaseCommand;
         private RelayCommand mAllToUpperCaseCommand;
         private PluCreatorVM mPluCreator;
@@ -47,7 +47,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
             set { this.mPluCountCaption = value; this.ThrowPropertyChangedEvent("PluCountCaption"); }
         }
 
-        public PluListVM Plus
+        public MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluListVM Plus
         {
             get
             {
@@ -55,7 +55,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
                 // SetValues does not rebuild it; assigning null makes the next read rebuild it.
                 if ((this.mPlus == null) && (this.Model != null))
                 {
-                    this.mPlus = new PluListVM(this.Model.Plus, this);
+                    this.mPlus = new MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluListVM(this.Model.Plus, this);
                 }
                 return this.mPlus;
             }
@@ -128,7 +128,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
             this.Model = pModel;
         }
 
-        public PluListVM GetByDepartmentID(long pID)
+        public MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluListVM GetByDepartmentID(long pID)
         {
             return Plus.GetByDepartmentID(pID);
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using MDMS_Common.DTO.Configuration;
 using MDMS_Common.Enum.ECRConfigurationSwitches;
-using MDMS_GUI.ViewModel.Commands;
 using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.DataValidation;
 using MDMS_GUI.ViewModel.Components.EnumSelection;

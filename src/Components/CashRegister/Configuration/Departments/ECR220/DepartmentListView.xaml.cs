@@ -10,6 +10,9 @@ using System.Windows.Media;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.ECR220
 {
+    using DepartmentVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM;
+    using DepartmentGroupVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.Groups.DepartmentGroupVM;
+
     public partial class DepartmentListView : UserControl
     {
         public DepartmentListView()

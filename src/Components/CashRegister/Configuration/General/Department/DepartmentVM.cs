@@ -3,6 +3,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
     using MDMS_Common.DTO.Configuration.Department;
     using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments;
     using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.Groups;
+    using DepartmentGroupListVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.Groups.DepartmentGroupListVM;
     using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.TaxConfiguration;
     using MDMS_GUI.ViewModel.Components.ColorSelection;
     using MDMS_GUI.ViewModel.Components.EnumSelection;
@@ -26,6 +27,25 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
         {
             this.Owner = pOwner;
             this.SetValues(pDepartment);
+        }
+
+        /// <summary>
+        /// The department an older department view model stands for (its tax rates from the tax
+        /// table of the older configuration, when it has an owner).
+        /// </summary>
+        public static implicit operator DepartmentVM(Departments.DepartmentVM pDepartment)
+        {
+            if (pDepartment == null)
+            {
+                return null;
+            }
+            MDMS_Common.DTO.Configuration.System.TaxConfig.TaxrateList lRates = null;
+            if (pDepartment.Owner != null && pDepartment.Owner.Owner != null && pDepartment.Owner.Owner.Model != null
+                && pDepartment.Owner.Owner.Model.SystemConfiguration != null && pDepartment.Owner.Owner.Model.SystemConfiguration.TaxConfiguration != null)
+            {
+                lRates = pDepartment.Owner.Owner.Model.SystemConfiguration.TaxConfiguration.Taxrates;
+            }
+            return new DepartmentVM(DataAccess.DataFacade.ToDepartment(pDepartment.Model, lRates), null);
         }
 
         #region ### Member ###

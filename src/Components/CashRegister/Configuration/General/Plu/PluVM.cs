@@ -15,6 +15,7 @@ using MDMS_GUI.ViewModel.Components.NumberSelection;
 using System;
 using System.Windows;
 using System.Windows.Media;
+using DepartmentListVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentListVM;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu
 {

@@ -11,6 +11,8 @@ using MDMS_GUI.ViewModel.Components.EnumSelection;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.ECR120
 {
+    using PluVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluVM;
+
     /// <summary>
     /// Interaction logic for PluListViewECR120.xaml
     /// </summary>

@@ -9,6 +9,8 @@ using System.Windows;
 
 namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.ECR220
 {
+    using PluVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu.PluVM;
+
     /// <summary>
     ///     Interaction logic for PluListLongView_ECR220.xaml
     /// </summary>

@@ -20,10 +20,20 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.Toolbar.P
         {
             Owner = pOwner;
         }
+
+        /// <summary>
+        /// Creates the articles in the article list of an older configuration.
+        /// </summary>
+        public PluCreatorVM(ECRPLUConfigurationVM pOlderOwner)
+        {
+            OlderOwner = pOlderOwner;
+        }
         #endregion
 
         #region Properties
         public CashregisterPluConfigurationVM Owner { get; set; }
+
+        public ECRPLUConfigurationVM OlderOwner { get; set; }
 
         /// <summary>
         /// The number of the article to create; the lowest free number until another is entered.
@@ -35,6 +45,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.Toolbar.P
                 if (mPluID == 0 && Owner != null && Owner.Plus != null)
                 {
                     mPluID = Owner.Plus.GetFreeID();
+                }
+                else if (mPluID == 0 && OlderOwner != null && OlderOwner.Plus != null)
+                {
+                    mPluID = OlderOwner.Plus.GetFreeID();
                 }
                 return mPluID;
             }
@@ -64,6 +78,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.Toolbar.P
         #region Methods
         public bool CanCreatePlu()
         {
+            if (Owner == null && OlderOwner != null)
+            {
+                return OlderPluCanBeCreated();
+            }
             if (Owner == null || Owner.Plus == null || PluID <= 0 || PluID.ToString().Length > 14)
             {
                 return false;
@@ -85,8 +103,33 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.Toolbar.P
             {
                 return;
             }
+            if (Owner == null)
+            {
+                OlderOwner.Plus.Add(new PluVM(new MDMS_Common.DTO.Configuration.PluDTO { PluID = PluID, Name = Name }, OlderOwner));
+                PluID = OlderOwner.Plus.GetFreeID();
+                return;
+            }
             Owner.Plus.Add(new PluDTO { PluID = PluID, Name = Name });
             PluID = Owner.Plus.GetFreeID();
+        }
+
+        /// <summary>
+        /// The same rules on an older article list: the limit from the register's metadata.
+        /// </summary>
+        private bool OlderPluCanBeCreated()
+        {
+            if (OlderOwner.Plus == null || PluID <= 0 || PluID.ToString().Length > 14)
+            {
+                return false;
+            }
+            ElectronicCashRegisterVM lRegister = OlderOwner.Owner == null ? null : OlderOwner.Owner.Owner;
+            if (lRegister != null && lRegister.ECRMetaData != null && lRegister.ECRMetaData.Model.RamAllocation != null
+                && lRegister.ECRMetaData.Model.RamAllocation.MaxNumberPlu > 0
+                && OlderOwner.Plus.Items.Count >= lRegister.ECRMetaData.Model.RamAllocation.MaxNumberPlu)
+            {
+                return false;
+            }
+            return !OlderOwner.Plus.PluIDExists(PluID);
         }
         #endregion
     }
