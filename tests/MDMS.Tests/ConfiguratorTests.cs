@@ -181,6 +181,23 @@ namespace MDMS.Tests
         }
 
         /// <summary>
+        /// A register's configuration file without programming metadata, read from the medium, gets that of the
+        /// register's model: the article maximum of an ECR120.
+        /// </summary>
+        [Fact]
+        public void ConfigurationReadWithoutMetadataGetsTheModelsArticleMaximum()
+        {
+            string lUsb = Path.Combine(mRoot, "usb");
+            SetAppSetting(AppSettingKey.USBDirectory, lUsb);
+            CashRegisterVM lRegister = Register("A1", ECRModel.CashRegister_ECR120);
+            JsonFile.Write(Path.Combine(lUsb, ConfigurationTransferService.ConfigurationFileName), new CashregisterConfiguration());
+
+            CashregisterConfiguration lRead = ServiceFactory.Instance.ConfigurationTransferService.ReadConfigurationFromMedium(
+                new ReadConfigurationParameter { Cashregister = lRegister.Model, Medium = ECRCommunicationMedium.USB });
+            Assert.Equal(1200, new CashregisterConfigurationVM(lRead, lRegister).PLUConfiguration.GetMaxPluCount());
+        }
+
+        /// <summary>
         /// DataFacade's templates: the edited configuration is kept as the custom template, an imported one
         /// replaces it with a new date, and the template is exported to a file.
         /// </summary>

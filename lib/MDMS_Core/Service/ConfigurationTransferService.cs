@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using Common_Journal.General.StatusReporting;
+using Common_Journal.Storage;
+using Common_Journal.Storage.General;
 using MDMS_Common.AppConfigurations;
 using MDMS_Common.DTO.Configuration;
 using MDMS_Common.Enum.SoftwareSwitches;
@@ -12,7 +15,8 @@ namespace MDMS_Core.Service
 {
     /// <summary>
     /// Carries configurations to and from a register through its medium: the configuration file on the SD card
-    /// (see CommunicationDeviceService) or in the USB folder the appSetting "USBDirectory" names.
+    /// (see CommunicationDeviceService) or on the USB medium: the folder the appSetting "USBDirectory" names when it
+    /// is set, else the first ready removable drive.
     /// </summary>
     public class ConfigurationTransferService : AStatusReportingComponent
     {
@@ -45,7 +49,8 @@ namespace MDMS_Core.Service
         }
 
         /// <summary>
-        /// Reads the configuration on the medium, as read from the register the parameter names.
+        /// Reads the configuration on the medium, as read from the register the parameter names; one without
+        /// programming metadata gets that of the register's model.
         /// </summary>
         public CashregisterConfiguration ReadConfigurationFromMedium(ReadConfigurationParameter pParameter)
         {
@@ -62,6 +67,10 @@ namespace MDMS_Core.Service
             lConfiguration.IncomingOutgoing = FileTransferDirection.Download;
             lConfiguration.ECRCommunicationMedium = pParameter.Medium;
             lConfiguration.BelongsToCashregister = pParameter.Cashregister;
+            if (lConfiguration.Metadata == null)
+            {
+                lConfiguration.Metadata = ServiceFactory.Instance.ECRConfigurationService.GetProgrammingMetadataByModel(pParameter.Cashregister);
+            }
             return lConfiguration;
         }
 
@@ -76,6 +85,10 @@ namespace MDMS_Core.Service
                     break;
                 case ECRCommunicationMedium.USB:
                     lDirectory = AppConfigHelper.ReadSetting(AppSettingKey.USBDirectory);
+                    if (string.IsNullOrWhiteSpace(lDirectory))
+                    {
+                        lDirectory = StorageFactory.GetAll(StorageType.USB).Select(p => p.Path).FirstOrDefault();
+                    }
                     break;
                 default:
                     throw new NotSupportedException("Übertragung über dieses Medium wird nicht unterstützt: " + pMedium);

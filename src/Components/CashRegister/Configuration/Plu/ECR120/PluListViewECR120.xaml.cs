@@ -119,18 +119,29 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.ECR120
                 }
                 else if (((ComboBox)pE.OriginalSource).Name == "ComboBoxTax")
                 {
+                    ECRSystem.TaxConfiguration.TaxRateVM lSelectedItem;
                     try
                     {
-                        var lEnum = ((FrameworkElement)pE.OriginalSource).DataContext as EnumVM<ECRConfigurationSwitches.TaxRate>;
-                        if (lEnum == null)
+                        var lTaxrates = ((FrameworkElement)pE.OriginalSource).DataContext as ECRSystem.TaxConfiguration.TaxrateListVM;
+                        if (lTaxrates == null || lTaxrates.SelectedItem == null || lTaxrates.SelectedItem.Model == null)
                         {
                             return;
                         }
-                        lEnum.GetEnum();
+                        lSelectedItem = lTaxrates.SelectedItem;
                     }
                     catch (Exception)
                     {
                         return;
+                    }
+
+                    // Each row selects its own rate of the same tax classification.
+                    foreach (var item in lDataGrid.SelectedItems)
+                    {
+                        var lPluVM = item as PluVM;
+                        if (lPluVM != null && lPluVM.StandardTaxRate != null)
+                        {
+                            lPluVM.StandardTaxRate.SelectByClass(lSelectedItem.Model.TaxClassification);
+                        }
                     }
                 }
                 else if (((ComboBox) pE.OriginalSource).Name == "ComboBoxHalo")
