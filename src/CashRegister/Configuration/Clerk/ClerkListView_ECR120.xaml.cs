@@ -7,6 +7,8 @@ using MDMS_GUI.ViewModel.Components.EnumSelection;
 
 namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Clerk
 {
+    using ClerkVM = MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk.ClerkVM;
+
     /// <summary>
     /// Interaktionslogik für ClerkListView.xaml
     /// </summary>

@@ -1,5 +1,4 @@
 using MDMS_Common.Enum.ECRConfigurationSwitches;
-using MDMS_GUI.Utilites;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments;
 using MDMS_GUI.ViewModel.Components.EnumSelection;
 using System;
