@@ -539,8 +539,16 @@ namespace MDMS_GUI.DataAccess
         /// </summary>
         public GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM LoadJournal(ViewModel.Components.CashRegister.CashRegisterVM pCashRegisterVM, Common_Journal.JournalModels.StandardJournal.Current.JournalFilter.DateFilter.DateFilterDTO pDateFilter)
         {
+            return LoadJournal(pCashRegisterVM.Model, pDateFilter);
+        }
+
+        /// <summary>
+        /// The register's journal, all of it or the part the date filter names; the register record keeps it as its Journal.
+        /// </summary>
+        public GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM LoadJournal(CashRegister pCashRegister, Common_Journal.JournalModels.StandardJournal.Current.JournalFilter.DateFilter.DateFilterDTO pDateFilter)
+        {
             SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
-            var journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegisterVM.Model, pDateFilter);
+            var journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegister, pDateFilter);
             SetIsDataLoading(false);
             return new GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM(journal);
         }

@@ -72,9 +72,33 @@ namespace MDMS_GUI.ViewModel.Modules.Common
             get { return mSelectedCashregister; }
             set
             {
+                bool lChanged = mSelectedCashregister != value;
                 mSelectedCashregister = value;
                 ThrowPropertyChangedEvent("SelectedCashregister");
+                if (lChanged)
+                {
+                    OnCashregisterChanged(new CashregisterChangedEventArgs());
+                }
             }
         }
+
+        #region EventHandling
+        public delegate void CashregisterChangedEvent(object pSender, CashregisterChangedEventArgs pArgs);
+
+        /// <summary>
+        /// Raised when another register (or none) is set as the module's register.
+        /// </summary>
+        public event CashregisterChangedEvent CashregisterChanged;
+
+        protected virtual void OnCashregisterChanged(CashregisterChangedEventArgs pArgs)
+        {
+            CashregisterChangedEvent handler = CashregisterChanged;
+            if (handler != null) handler(this, pArgs);
+        }
+
+        public class CashregisterChangedEventArgs : EventArgs
+        {
+        }
+        #endregion
     }
 }

@@ -7,11 +7,9 @@ using MDMS_Common.Enum;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.ViewModel.Components.CashRegister;
 using GUI_Common_Journal.JournalModels.StandardJournal;
-using GUI_Common_Journal.JournalModels.StandardJournal.Receipt.Filter;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalRangeSelection;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer.Exporter;
 using MDMS_GUI.ViewModel.Modules.Common;
-using GUI_Common_Journal.JournalModels.StandardJournal.Receipt.List.Filter.DateFilter;
 using GUI_Common_Journal.Common;
 using Common_Journal.JournalModels.StandardJournal.Receipt.General;
 
