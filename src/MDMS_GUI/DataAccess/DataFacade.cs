@@ -552,6 +552,7 @@ namespace MDMS_GUI.DataAccess
         {
             SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
             var journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegister, pDateFilter);
+            pCashRegister.Journal = journal;
             SetIsDataLoading(false);
             return new GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM(journal);
         }
