@@ -17,6 +17,7 @@ using CR_TechnicalSecurityEngine.Commands.ComposedCommands.Connect;
 using GUI_Common_Journal.Storage;
 using MDMS_Common.AppConfigurations;
 using MDMS_Common.DTO.Cashregister;
+using MDMS_Common.DTO.Dataloader;
 using MDMS_Common.DTO.Dataloader.CashregisterData.Parameter;
 using MDMS_Common.DTO.Dataloader.CashregisterData.Result;
 using MDMS_Common.DTO.Dataloader.General;
@@ -190,6 +191,19 @@ namespace MDMS.Tests
             DirectoryHelper.FlushTemporaryDirectory();
 
             Assert.DoesNotContain("OLD", LoadCashregisterData().Select(p => p.SerialNumber));
+        }
+
+        [Fact]
+        public void LoaderWizardStoresTheNewRegisterUnderItsChosenNameWithItsJournal()
+        {
+            ECRDataloaderResultDTO lLoaded = DataFacade.Instance.LoadData(new ECRDataloaderParameterDTO { ECRModel = ECRModel.NOT_SPECIFIED, Path = mStorage });
+            lLoaded.IncomingRegister.Name = "Theke";
+
+            IntegrationResultDTO lResult = DataFacade.Instance.Integrate(lLoaded);
+
+            Assert.Equal(IntegrationAction.ADD, lResult.IntegrationAction);
+            Assert.Equal("Theke", ServiceFactory.Instance.LocalCashRegisterService.Load(LooseSerial).Name);
+            Assert.True(new CashRegisterVM(lResult.ElectronicCashRegister).JournalExists());
         }
         #endregion
 

@@ -7,6 +7,7 @@ using MDMS_Common.DTO.Configuration.Logo;
 using MDMS_Common.DTO.ConfigurationTypes;
 using MDMS_Common.DTO.Configuration.System.Customization;
 using MDMS_Common.DTO.Configuration.System.Functions;
+using MDMS_Common.DTO.Dataloader;
 using MDMS_Common.DTO.Dataloader.Integration;
 using MDMS_Common.DTO.Export;
 using MDMS_Common.DTO.Feedback;
@@ -210,6 +211,91 @@ namespace MDMS_GUI.DataAccess
             return libEntryListVM;
         }
 
+        /// <summary>
+        /// The programming tools of the library's models, shown or hidden as pVisible says.
+        /// </summary>
+        public ViewModel.Components.ExternalProgrammingTools.ExternalProgrammingSoftwareListVM GetExternalProgrammingTools(bool pVisible)
+        {
+            var tools = new ViewModel.Components.ExternalProgrammingTools.ExternalProgrammingSoftwareListVM();
+            tools.SetVisible(pVisible);
+            return tools;
+        }
+
+        #endregion
+
+        #region Dataloader
+        /// <summary>
+        /// Reads the register data of the parameter's drive or folder (without one, of the storages
+        /// the journal loader offers) and gives the first register found of the parameter's model
+        /// (NOT_SPECIFIED: any), with the stored register or else a new one of the library's model;
+        /// null when no register data is found.
+        /// </summary>
+        public ECRDataloaderResultDTO LoadData(ECRDataloaderParameterDTO pParameter)
+        {
+            if (string.IsNullOrEmpty(pParameter.Path))
+            {
+                foreach (Common_Journal.Storage.General.AStorage storage in ServiceFactory.Instance.CashregisterJournalDataLoaderService.GetAvailableSources())
+                {
+                    pParameter.StoragesToLoadFrom.Add(storage);
+                }
+            }
+            else
+            {
+                pParameter.StoragesToLoadFrom.Add(new Common_Journal.Storage.GenericStorages.LocalStorage.GenericLocalStorage(pParameter.Path, Common_Journal.Storage.General.StorageType.USB));
+            }
+            var data = ServiceFactory.Instance.CashregisterJournalDataLoaderService.LoadCashregisterData(pParameter)
+                                     .Find(p => pParameter.ECRModel == Common_Journal.General.Enumerals.ECRModel.NOT_SPECIFIED || p.Model == pParameter.ECRModel);
+            if (data == null)
+            {
+                return null;
+            }
+            CashRegister register = ServiceFactory.Instance.LocalCashRegisterService.Load(data.SerialNumber)
+                                    ?? new CashRegister
+                                           {
+                                               Serial = data.SerialNumber,
+                                               CashregisterModel = ServiceFactory.Instance.ManufacturerService.GetModel(data.Model)
+                                                                   ?? new MDMS_Common.DTO.Cashregister.ECRModel.CashregisterModel
+                                                                          {
+                                                                              ModelName = data.Model,
+                                                                              Metadata = new MDMS_Common.DTO.Cashregister.ECRModel.CashregisterModelMetadata { Manufacturer = data.Manufacturer, AsEnum = data.Model }
+                                                                          }
+                                           };
+            return new ECRDataloaderResultDTO
+                       {
+                           SerialNumber = data.SerialNumber,
+                           Manufacturer = data.Manufacturer,
+                           Model = data.Model,
+                           JournalFiles = data.JournalFiles,
+                           LastAccessDate = data.LastAccessDate,
+                           CashRegisterIsAlreadyManaged = data.DataAlreadyManaged,
+                           IncomingRegister = register
+                       };
+        }
+
+        /// <summary>
+        /// Takes the loaded data into the local store under the register the wizard settled on. A
+        /// register not yet managed is stored first, so the integration keeps the name and model
+        /// chosen in the wizard. NoIntegration when the integration fails.
+        /// </summary>
+        public IntegrationResultDTO Integrate(ECRDataloaderResultDTO pLoaderResult)
+        {
+            CashRegister register = pLoaderResult.IncomingRegister;
+            pLoaderResult.SerialNumber = register.Serial;
+            if (!pLoaderResult.CashRegisterIsAlreadyManaged)
+            {
+                ServiceFactory.Instance.LocalCashRegisterService.Store(register);
+            }
+            IntegrationResult outcome = ServiceFactory.Instance.DataIntegrationService.Integrate(new MDMS_Common.DTO.Dataloader.General.DataLoaderResultList { pLoaderResult })[0];
+            return new IntegrationResultDTO
+                       {
+                           Success = outcome.Success,
+                           TouchedFileList = outcome.TouchedFileList,
+                           IntegrationDataPoint = outcome.IntegrationDataPoint,
+                           ElectronicCashRegister = ServiceFactory.Instance.LocalCashRegisterService.Load(register.Serial),
+                           IntegrationAction = !outcome.Success ? IntegrationAction.NoIntegration : pLoaderResult.CashRegisterIsAlreadyManaged ? IntegrationAction.UPDATE : IntegrationAction.ADD,
+                           ValidationResult = new ValidationResultDTO { AllFilesOk = outcome.Success }
+                       };
+        }
         #endregion
         #region Feedback
         public void SendFeedBack(FeedbackInformationDTO pFeedbackInformationDTO)

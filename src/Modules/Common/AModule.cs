@@ -22,7 +22,14 @@ namespace MDMS_GUI.ViewModel.Modules.Common
         private string mUnuseableReason;
 
         public abstract void Init(bool pForceInitialization = false);
-        public abstract void SetIsUseable();
+
+        /// <summary>
+        /// A module without conditions of its own is useable.
+        /// </summary>
+        public virtual void SetIsUseable()
+        {
+            SetIsUseable(true);
+        }
 
         protected AModule(MDMS_Common.Enum.SoftwareSwitches.Module pModuleNameAsEnum, UserControl pMainView, MainVM pOwner)
         {

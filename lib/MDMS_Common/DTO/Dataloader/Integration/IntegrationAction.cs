@@ -7,6 +7,7 @@ namespace MDMS_Common.DTO.Dataloader.Integration
     {
         ADD,
         UPDATE,
-        ABORT
+        ABORT,
+        NoIntegration
     }
 }

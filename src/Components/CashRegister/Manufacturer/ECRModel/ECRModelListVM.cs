@@ -30,6 +30,27 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Manufacturer.ECRModel
         {
             SetValues(pModel);
         }
+
+        /// <summary>
+        /// The library's models in the form the loader wizard works with.
+        /// </summary>
+        public static implicit operator ECRModelListVM(CashregisterModelListVM pModels)
+        {
+            ECRModelListDTO models = new ECRModelListDTO();
+            foreach (CashregisterModelVM model in pModels.Items)
+            {
+                models.Add(new ECRModelDTO
+                               {
+                                   AsEnum = model.Model.ModelName,
+                                   KeyboardType = model.Model.KeyboardType,
+                                   Manufacturer = model.Model.Metadata.Manufacturer,
+                                   AvailableFirmware = model.Model.Metadata.AvailableFirmware,
+                                   AvailableKeyboardTypes = model.Model.Metadata.AvailableKeyboardTypes,
+                                   ProgrammingTool = model.Model.Metadata.ProgrammingTool
+                               });
+            }
+            return new ECRModelListVM(models);
+        }
         /// <summary>
         /// Model
         /// </summary>

@@ -1,9 +1,7 @@
 using System;
 using Common_Journal.General.Enumerals;
 using MDMS_Common.DTO;
-using MDMS_Common.DTO.CashRegister;
 using MDMS_Common.DTO.Dataloader;
-using MDMS_Common.DTO.LastConfigImportDTO;
 using MDMS_Common.Enum.SoftwareSwitches;
 using MDMS_GUI.ViewModel.Components.Wizard;
 using MDMS_GUI.ViewModel.Components.Wizard.Element;

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
-using MDMS_Common.DTO.CashRegister;
+using MDMS_Common.DTO.Dataloader.Integration;
 using MDMS_Common.DTO.Dataloader;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.LanguageManager;
@@ -8,7 +8,6 @@ using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.CashRegister;
 using MDMS_GUI.ViewModel.Components.ErrorMessage;
 using MDMS_GUI.ViewModel.Components.Wizard.Element;
-using MDMS_GUI.ViewModel.Components.Wizard.Navigation;
 
 namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elements.DataIntegrator
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using Common_Journal.General.Enumerals;
 using GUI_Common_Journal.Common;
-using GUI_Common_Journal.Journal;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.FileSelection;

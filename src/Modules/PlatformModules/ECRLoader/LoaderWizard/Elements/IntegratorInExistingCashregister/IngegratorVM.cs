@@ -1,12 +1,10 @@
 using GUI_Common_Journal.Common;
-using GUI_Common_Journal.Journal;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.CashRegister;
 using MDMS_GUI.ViewModel.Components.CashRegister.Manufacturer.ECRModel;
 using MDMS_GUI.ViewModel.Components.CashRegisterBrowser;
 using MDMS_GUI.ViewModel.Components.Wizard.Element;
-using MDMS_GUI.ViewModel.Modules.PlatformModules.CommunicationAdapter;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elements.Dataloader;
 using Common_Journal.General.Enumerals;
 using System.Windows;

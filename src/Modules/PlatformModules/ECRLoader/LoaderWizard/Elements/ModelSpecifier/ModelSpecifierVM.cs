@@ -1,14 +1,12 @@
 using System;
 using GUI_Common_Journal.Common;
 using GUI_Common_Journal.Common.ListViewModel;
-using GUI_Common_Journal.Journal;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.ViewModel.Common;
 using MDMS_GUI.ViewModel.Components.CashRegister;
 using MDMS_GUI.ViewModel.Components.CashRegister.Manufacturer.ECRModel;
 using MDMS_GUI.ViewModel.Components.CashRegisterBrowser;
 using MDMS_GUI.ViewModel.Components.Wizard.Element;
-using MDMS_GUI.ViewModel.Modules.PlatformModules.CommunicationAdapter;
 using MDMS_Common.DTO.Cashregister;
 using Common_Journal.General.Enumerals;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elements.Dataloader;
@@ -16,6 +14,8 @@ using MDMS_Common.DTO.Dataloader;
 
 namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elements.ModelSpecifier
 {
+    using ABaseVM = GUI_Common_Journal.Common.ABaseVM;
+
     /// <summary>
     /// Wizard step that narrows the model list to what the loaded data allows, and locks the
     /// choices the data already fixes.

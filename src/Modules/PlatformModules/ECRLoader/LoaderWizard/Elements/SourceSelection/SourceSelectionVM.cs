@@ -2,6 +2,7 @@ using MDMS_GUI.ViewModel.Components.Wizard.Element;
 using MDMS_GUI.ViewModel.Components.CommunicationMediumSelection;
 using GUI_Common_Journal.Common;
 using Helper_Versioning.DataTypes;
+using MDMS_Helper_Versioning.DataTypes;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.MainScreen;
 using MDMS_GUI.DataAccess;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.MainMenu;
