@@ -102,6 +102,30 @@ namespace MDMS_GUI.ViewModel.Components.CommunicationMediumSelection
         }
 
         /// <summary>
+        /// The offered medium can be chosen again; a medium not offered stays so.
+        /// </summary>
+        public void SetMediumActive(ECRCommunicationMedium pMedium)
+        {
+            SetMediumEnabled(pMedium, true);
+        }
+
+        /// <summary>
+        /// The offered medium is shown but cannot be chosen; a medium not offered stays so.
+        /// </summary>
+        public void SetMediumInactive(ECRCommunicationMedium pMedium)
+        {
+            SetMediumEnabled(pMedium, false);
+        }
+
+        private void SetMediumEnabled(ECRCommunicationMedium pMedium, bool pEnabled)
+        {
+            foreach (CommunicationMediumVM lItem in Items.Where(pItem => pItem.Model.AsEnum == pMedium))
+            {
+                lItem.SetEnabled(pEnabled);
+            }
+        }
+
+        /// <summary>
         /// The selected medium, NOT_SET when none is selected.
         /// </summary>
         public ECRCommunicationMedium GetSelected()

@@ -26,6 +26,7 @@ namespace MDMS_GUI.ViewModel.Components.DriveSelection
                 .Select(pDrive => pDrive.Name)
                 .ToList();
             mSelectedDrive = AvailableDrives.FirstOrDefault() ?? "";
+            HelpBox = new HelpBoxVM();
         }
         #endregion
 
@@ -33,6 +34,8 @@ namespace MDMS_GUI.ViewModel.Components.DriveSelection
         public string Caption { get; private set; }
 
         public List<string> AvailableDrives { get; private set; }
+
+        public HelpBoxVM HelpBox { get; private set; }
 
         public string SelectedDrive
         {

@@ -42,6 +42,18 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             Owner = pOwner;
         }
 
+        /// <summary>
+        /// The manager of the configurator toolbar: it holds the register whose configuration
+        /// history the toolbar loads from.
+        /// </summary>
+        public ConfigurationManagerVM(CashRegisterVM pCurrentECR) : base(
+            ServiceFactory.Instance.LocalConfigurationService)
+        {
+            CurrentECR = pCurrentECR;
+        }
+
+        public CashRegisterVM CurrentECR { get; set; }
+
 
         #region SaveConfigCommand
 
