@@ -256,6 +256,23 @@ namespace MDMS.Tests
             Assert.Throws<FileNotFoundException>(() => ServiceFactory.Instance.ConfigurationTransferService.ReadConfigurationFromMedium(
                 new ReadConfigurationParameter { Cashregister = lRegister.Model, Medium = ECRCommunicationMedium.USB }));
         }
+
+        /// <summary>
+        /// The toolbar's Generate (DataFacade.ApplyConfiguration): the SD card drive the user chose is the medium's
+        /// folder, also where the service itself finds no SD card.
+        /// </summary>
+        [Fact]
+        public void ConfigurationGoesToTheChosenDrive()
+        {
+            SetAppSetting(AppSettingKey.SDCardDirectory, Path.Combine(mRoot, "nosdcard"));
+            string lDrive = Directory.CreateDirectory(Path.Combine(mRoot, "drive")).FullName;
+            CashRegisterVM lRegister = Register("A1", ECRModel.CashRegister_ECR220);
+            ServiceFactory.Instance.ConfigurationTransferService.SendConfiguration(new SendConfigurationParameter
+            {
+                CashRegister = lRegister.Model, Configuration = Configuration(lRegister, DateTime.Now), Medium = ECRCommunicationMedium.SDCard, TargetDirectory = lDrive
+            });
+            Assert.Equal(ECRCommunicationMedium.SDCard, JsonFile.Read<CashregisterConfiguration>(Path.Combine(lDrive, ConfigurationTransferService.ConfigurationFileName)).ECRCommunicationMedium);
+        }
         #endregion
 
         #region Helper

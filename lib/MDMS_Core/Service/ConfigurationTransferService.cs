@@ -26,7 +26,8 @@ namespace MDMS_Core.Service
         }
 
         /// <summary>
-        /// Writes the configuration onto the medium, marked as sent to the register through it.
+        /// Writes the configuration onto the medium (into TargetDirectory when one is given), marked as sent to the
+        /// register through it.
         /// </summary>
         public void SendConfiguration(SendConfigurationParameter pParameter)
         {
@@ -34,7 +35,8 @@ namespace MDMS_Core.Service
             {
                 throw new ArgumentNullException("pParameter");
             }
-            string lFile = Path.Combine(GetMediumDirectory(pParameter.Medium), ConfigurationFileName);
+            string lDirectory = string.IsNullOrEmpty(pParameter.TargetDirectory) ? GetMediumDirectory(pParameter.Medium) : pParameter.TargetDirectory;
+            string lFile = Path.Combine(lDirectory, ConfigurationFileName);
             pParameter.Configuration.IncomingOutgoing = FileTransferDirection.Upload;
             pParameter.Configuration.ECRCommunicationMedium = pParameter.Medium;
             if (pParameter.CashRegister != null)

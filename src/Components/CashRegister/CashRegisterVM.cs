@@ -7,6 +7,8 @@ using MDMS_Common.DTO.Cashregister.Documents;
 using MDMS_Common.DTO.Cashregister.ExternalTools;
 using MDMS_Common.DTO.Export;
 using MDMS_GUI.DataAccess;
+using MDMS_GUI.ViewModel.Components.CashRegister.Configuration;
+using MDMS_GUI.ViewModel.Components.CashRegister.ConfigurationHistory;
 using MDMS_GUI.ViewModel.Components.CashRegister.CustomerData;
 using MDMS_GUI.ViewModel.Components.CashRegister.ECRBaseData;
 using MDMS_GUI.ViewModel.Components.CashRegister.Manufacturer.ECRModel;
@@ -26,6 +28,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
         private CashregisterModelVM mCashregisterModel;
         private StandardJournalVM mJournal;
         private ECRMetaDataVM mECRMetaData;
+        private ECRConfigurationVM mConfiguration;
+        private ConfigurationHistoryVM mConfigurationHistory;
         #endregion
 
         #region Con-Decon-structur
@@ -101,6 +105,39 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
         {
             get { return mECRMetaData ?? (mECRMetaData = DataFacade.Instance.GetECRMetadata(this)); }
         }
+
+        /// <summary>
+        /// The stored configurations of the register in their older form, read on first use.
+        /// </summary>
+        public ConfigurationHistoryVM ConfigurationHistory
+        {
+            get { return mConfigurationHistory ?? (mConfigurationHistory = DataFacade.Instance.GetConfigurationHistory(this, 20)); }
+            set
+            {
+                mConfigurationHistory = value;
+                ThrowPropertyChangedEvent("ConfigurationHistory");
+            }
+        }
+
+        /// <summary>
+        /// The configuration worked on; until one is set, the newest stored one (null when none is stored).
+        /// </summary>
+        public ECRConfigurationVM Configuration
+        {
+            get
+            {
+                if (mConfiguration == null && ConfigurationHistory.SelectedConfiguration != null)
+                {
+                    mConfiguration = DataFacade.Instance.ToVM(ConfigurationHistory.SelectedConfiguration);
+                }
+                return mConfiguration;
+            }
+            set
+            {
+                mConfiguration = value;
+                ThrowPropertyChangedEvent("Configuration");
+            }
+        }
         #endregion
 
         #region Methods
@@ -111,6 +148,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
             mCustomerData = null;
             mCashregisterModel = null;
             mECRMetaData = null;
+            mConfiguration = null;
+            mConfigurationHistory = null;
         }
 
         /// <summary>

@@ -554,7 +554,7 @@ namespace MDMS_GUI.DataAccess
         /// The stored configurations of the register in their older form, newest first, at most
         /// pMaxResults; Configs stays null when none is stored.
         /// </summary>
-        public ViewModel.Components.CashRegister.ConfigurationHistory.ConfigurationHistoryVM GetConfigurationHistory(ViewModel.Components.CashRegister.ElectronicCashRegisterVM pRegister, int pMaxResults)
+        public ViewModel.Components.CashRegister.ConfigurationHistory.ConfigurationHistoryVM GetConfigurationHistory(ViewModel.Components.CashRegister.CashRegisterVM pRegister, int pMaxResults)
         {
             SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
             CashregisterConfigurationList lConfigurations = ServiceFactory.Instance.LocalConfigurationService.Load(new MDMS_Core.Service.Configuration.LoadConfigurationParameter
@@ -570,6 +570,33 @@ namespace MDMS_GUI.DataAccess
                 lHistory.Configs = lConfigurations.Select(ToOlderConfiguration).ToList();
             }
             return new ViewModel.Components.CashRegister.ConfigurationHistory.ConfigurationHistoryVM(lHistory);
+        }
+
+        /// <summary>
+        /// Stores the register's configuration as one of its configurations, kept for both ways
+        /// (a stored one of the same creation time is replaced).
+        /// </summary>
+        public void SaveECRConfig(ViewModel.Components.CashRegister.CashRegisterVM pRegister)
+        {
+            CashregisterConfiguration lConfiguration = ToConfiguration(pRegister.Configuration.ToDataTransferObject());
+            lConfiguration.IncomingOutgoing = FileTransferDirection.BothWays;
+            lConfiguration.BelongsToCashregister = pRegister.ToDataTransferObject();
+            ServiceFactory.Instance.LocalConfigurationService.StoreConfiguration(lConfiguration);
+        }
+
+        /// <summary>
+        /// Sends the register's configuration to it through the medium; pTargetDrive, when not
+        /// empty, is the medium's folder (the drive of the register's SD card).
+        /// </summary>
+        public void ApplyConfiguration(ViewModel.Components.CashRegister.ElectronicCashRegisterVM pRegister, ECRCommunicationMedium pMedium, string pTargetDrive)
+        {
+            ServiceFactory.Instance.ConfigurationTransferService.SendConfiguration(new MDMS_Core.Service.Transfer.SendConfigurationParameter
+                                                                                       {
+                                                                                           CashRegister = pRegister.Model,
+                                                                                           Configuration = ToConfiguration(pRegister.Configuration.ToDataTransferObject()),
+                                                                                           Medium = pMedium,
+                                                                                           TargetDirectory = pTargetDrive
+                                                                                       });
         }
 
         public ViewModel.Components.CashRegister.Configuration.ECRConfigurationVM ToVM(ECRConfigurationDTO pConfiguration)

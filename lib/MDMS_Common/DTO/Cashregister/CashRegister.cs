@@ -73,6 +73,7 @@ namespace MDMS_Common.DTO.Cashregister
                     lModel.AvailableFirmware = CashregisterModel.Metadata.AvailableFirmware;
                     lModel.AvailableKeyboardTypes = CashregisterModel.Metadata.AvailableKeyboardTypes;
                     lModel.ProgrammingTool = CashregisterModel.Metadata.ProgrammingTool;
+                    lModel.HasSerialInterface = CashregisterModel.Metadata.HasSerialInterface;
                 }
                 return lModel;
             }

@@ -14,5 +14,8 @@ namespace MDMS_Core.Service.Transfer
         public CashregisterConfiguration Configuration { get; set; }
 
         public ECRCommunicationMedium Medium { get; set; }
+
+        /// <summary>The folder of the medium when the user chose it (a drive); empty: the service finds the medium's folder.</summary>
+        public string TargetDirectory { get; set; }
     }
 }

@@ -38,6 +38,9 @@ namespace MDMS_Common.DTO.Cashregister.ECRModel
 
         public ExternalProgrammingToolDTO ProgrammingTool { get; set; }
 
+        /// <summary>True when the model has a serial interface a configuration can be sent through.</summary>
+        public bool HasSerialInterface { get; set; }
+
         public ExternalToolList ExternalToolList { get; set; }
 
         public ECRDocumentList Documents { get; set; }

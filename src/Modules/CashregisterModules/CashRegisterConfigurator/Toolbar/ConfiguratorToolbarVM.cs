@@ -13,7 +13,7 @@ using MDMS_GUI.ViewModel.Components.CashRegister;
 using MDMS_GUI.ViewModel.Components.CashRegister.Configuration;
 using MDMS_GUI.ViewModel.Components.CommunicationMediumSelection;
 using MDMS_GUI.ViewModel.Components.DriveSelection;
-using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.ConfigurationExport;
+using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Export;
 using MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.ConfigurationManager;
 
 namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurator.Toolbar
