@@ -66,16 +66,7 @@ namespace MDMS_Common.DTO.Cashregister
                 {
                     return null;
                 }
-                ECRModelDTO lModel = new ECRModelDTO { AsEnum = CashregisterModel.ModelName, KeyboardType = CashregisterModel.KeyboardType };
-                if (CashregisterModel.Metadata != null)
-                {
-                    lModel.Manufacturer = CashregisterModel.Metadata.Manufacturer;
-                    lModel.AvailableFirmware = CashregisterModel.Metadata.AvailableFirmware;
-                    lModel.AvailableKeyboardTypes = CashregisterModel.Metadata.AvailableKeyboardTypes;
-                    lModel.ProgrammingTool = CashregisterModel.Metadata.ProgrammingTool;
-                    lModel.HasSerialInterface = CashregisterModel.Metadata.HasSerialInterface;
-                }
-                return lModel;
+                return new ECRModelDTO(CashregisterModel);
             }
             set
             {

@@ -17,6 +17,24 @@ namespace MDMS_Common.DTO.Cashregister
             AvailableKeyboardTypes = new KeyboardTypeList();
         }
 
+        /// <summary>
+        /// The library's model with its metadata (if any) in this form.
+        /// </summary>
+        public ECRModelDTO(MDMS_Common.DTO.Cashregister.ECRModel.CashregisterModel pModel)
+            : this()
+        {
+            AsEnum = pModel.ModelName;
+            KeyboardType = pModel.KeyboardType;
+            if (pModel.Metadata != null)
+            {
+                Manufacturer = pModel.Metadata.Manufacturer;
+                AvailableFirmware = pModel.Metadata.AvailableFirmware;
+                AvailableKeyboardTypes = pModel.Metadata.AvailableKeyboardTypes;
+                ProgrammingTool = pModel.Metadata.ProgrammingTool;
+                HasSerialInterface = pModel.Metadata.HasSerialInterface;
+            }
+        }
+
         public Common_Journal.General.Enumerals.Manufacturer Manufacturer { get; set; }
 
         public Common_Journal.General.Enumerals.ECRModel AsEnum { get; set; }

@@ -39,15 +39,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Manufacturer.ECRModel
             ECRModelListDTO models = new ECRModelListDTO();
             foreach (CashregisterModelVM model in pModels.Items)
             {
-                models.Add(new ECRModelDTO
-                               {
-                                   AsEnum = model.Model.ModelName,
-                                   KeyboardType = model.Model.KeyboardType,
-                                   Manufacturer = model.Model.Metadata.Manufacturer,
-                                   AvailableFirmware = model.Model.Metadata.AvailableFirmware,
-                                   AvailableKeyboardTypes = model.Model.Metadata.AvailableKeyboardTypes,
-                                   ProgrammingTool = model.Model.Metadata.ProgrammingTool
-                               });
+                models.Add(new ECRModelDTO(model.Model));
             }
             return new ECRModelListVM(models);
         }
