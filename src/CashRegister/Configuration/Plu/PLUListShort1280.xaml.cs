@@ -45,6 +45,8 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                         {
                             // Only the first added item is used. An item that is not a
                             // DepartmentVM becomes null for every selected row.
+                            if (((SelectionChangedEventArgs)pE).AddedItems.Count == 0)
+                                break;
                             var item = ((SelectionChangedEventArgs)pE).AddedItems[0] as DepartmentVM;
 
                             foreach (var pluVM in dataGrid.SelectedItems)
