@@ -141,9 +141,14 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                 }
                 else if ( lControlName == "ComboBoxDepartment" )
                 {
-                    // Assumes the routed event is a SelectionChangedEventArgs with at least one
-                    // added item. The department comes from the event itself, while the other
+                    // Assumes the routed event is a SelectionChangedEventArgs; with no added item
+                    // nothing is copied. The department comes from the event itself, while the other
                     // branches read the DataContext of the control.
+                    if ( ( (SelectionChangedEventArgs)(object)pE ).AddedItems.Count == 0 )
+                    {
+                        return;
+                    }
+
                     var lComboboxDepartment = ( (SelectionChangedEventArgs)(object)pE ).AddedItems[0]
                                                             as
                                                             DepartmentVM;
