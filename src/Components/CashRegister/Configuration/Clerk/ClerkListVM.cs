@@ -114,9 +114,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Clerk
             }
             catch (Exception ex)
             {
-                // A clerk that fails to convert is only logged. Items then holds the clerks added
-                // before the failure.
+                // A clerk that fails to convert is logged and the error is passed on to the caller.
                 Log.Warn(ex);
+                throw;
             }
 
         }
