@@ -268,6 +268,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
         public void Add(DepartmentVM pItem)
         {
             Items.Add(pItem);
+            if (mPaginator != null) ApplyFilter();
         }
 
         /// <summary>
@@ -278,10 +279,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
         {
             // With no items, ActiveItems keeps whatever it held before.
             if (Items.Count == 0) return;
-            int page = Paginator.ActualPage;
             int amountPerPage = Paginator.AmountPerPage;
-            // Pages are 1-based. For example, page 3 with 10 per page skips 20 items.
-            int startindex = (page * amountPerPage) - amountPerPage;
 
             long startID = Filter.FromID;
             long endID = Filter.ToID;
@@ -299,20 +297,26 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             if (Filter.IsNameFilterActive() && Filter.IsIDFilterActive())
             {
                 // Paging is applied after filtering, so the page index counts matching items only.
-                list = Items.Where(item => item.Model.DepartmentID >= startID && item.Model.DepartmentID <= endID && item.Model.Name.ToLower().Contains(name)).Skip(startindex).Take(amountPerPage).ToList();
+                list = Items.Where(item => item.Model.DepartmentID >= startID && item.Model.DepartmentID <= endID && item.Model.Name.ToLower().Contains(name)).ToList();
             }
             else if (Filter.IsNameFilterActive())
             {
-                list = Items.Where(item => item.Model.Name.ToLower().Contains(name)).Skip(startindex).Take(amountPerPage).ToList();
+                list = Items.Where(item => item.Model.Name.ToLower().Contains(name)).ToList();
             }
             else if (Filter.IsIDFilterActive())
             {
-                list = Items.Where(item => item.Model.DepartmentID >= startID && item.Model.DepartmentID <= endID).Skip(startindex).Take(amountPerPage).ToList();
+                list = Items.Where(item => item.Model.DepartmentID >= startID && item.Model.DepartmentID <= endID).ToList();
             }
             else
             {
-                list = Items.Select(item => item).Skip(startindex).Take(amountPerPage).ToList();
+                list = Items.Select(item => item).ToList();
             }
+
+            // The count of matches can move the page, so the page is read after it is set. Pages are
+            // 1-based. For example, page 3 with 10 per page skips 20 items.
+            Paginator.SetItemCount(list.Count);
+            int startindex = (Paginator.ActualPage * amountPerPage) - amountPerPage;
+            list = list.Skip(startindex).Take(amountPerPage).ToList();
 
             // The collection is replaced rather than cleared, so bindings see one ActiveItems
             // change before it is filled.
