@@ -164,9 +164,11 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments{
             this.Model.Hash = this.Hash.GetEnum();
             this.Model.Taxrate = this.Taxrate.GetEnum();
             this.Model.TakeOutTaxrate = this.TakeOutTaxrate.GetEnum();
-            // Requires DepartmentGroups, which exists only if an owner with Groups was present
-            // when SetValues ran.
-            this.Model.DepartmentGroupID = DepartmentGroups.GetSelectedGroupID();
+            // DepartmentGroups exists only if an owner with Groups was present when SetValues ran;
+            // without it the stored group ID is kept.
+            if (DepartmentGroups != null) {
+                this.Model.DepartmentGroupID = DepartmentGroups.GetSelectedGroupID();
+            }
             return this.Model;
         }
         #endregion
