@@ -177,8 +177,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Com
             }
 
             FunctionVM function = pDropInfo.Data as FunctionVM;
+            if (function == null)
+            {
+                return;
+            }
 
-            Items.Add(function);
+            Items.Add(new FunctionVM(function));
         }
 
         #endregion Implementation of IDropTarget
