@@ -33,7 +33,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Dat
                         "12 Stunden-Format"
                     };
                     mTimeFormat = new EnumVM<TimeFormat>("Zeitformat", strList, "Setzt das Datumsformat auf das 12-Stunden Format (Bsp. : 1:21am) oder auf das 24-Stunden-Format (Bsp. : 13:21)");
-                    mTimeFormat.SelectValue(Model.TimeFormat);
+                    if (Model != null)
+                    {
+                        mTimeFormat.SelectValue(Model.TimeFormat);
+                    }
                 }
                 return mTimeFormat;
             }
