@@ -1547,9 +1547,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem
             {
                 Model.EqualPaymentMessages = new List<string>();
             }
-            Model.EqualPaymentMessages.Clear();
             if (this.EqualPaymentMessages != null)
             {
+                Model.EqualPaymentMessages.Clear();
                 // Copies each message's text in list order.
                 foreach (MessageVM lMsg in this.EqualPaymentMessages)
                 {
