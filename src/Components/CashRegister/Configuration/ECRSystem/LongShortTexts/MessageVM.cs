@@ -49,6 +49,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Lon
         {
             string value = "";
             string original = this.Message;
+            if (original == null)
+            {
+                return;
+            }
             for (int i = 0; i < original.Length; i++)
             {
                 char letter = original[i];
@@ -110,11 +114,11 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Lon
                     int lastIndex = original.Length - 1;
                     int lastIndex2 = original.Length - 2;
                     char lastChar = original[lastIndex];
-                    char lastButTwoChar = original[this.Message.Length - 2];
+                    char lastButTwoChar = original[lastIndex2];
 
                     if (lastChar != ' ' && lastButTwoChar == ' ')
                     {
-                        original = SwitchChars(this.Message, lastIndex, lastIndex2);
+                        original = SwitchChars(original, lastIndex, lastIndex2);
                     }
                 }
 
