@@ -44,7 +44,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Pri
                 if (mPluSeperator == null)
                 {
                     mPluSeperator = new EnumVM<YesNo>("Artikel-Trenner", mPrintNotPrintCaption, "");
-                    mPluSeperator.SelectValue(Model.PluSeperator);
+                    if (Model != null)
+                    {
+                        mPluSeperator.SelectValue(Model.PluSeperator);
+                    }
                 }
                 return mPluSeperator;
             }
@@ -63,7 +66,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Pri
                 if (mUnitPrice == null)
                 {
                     mUnitPrice = new EnumVM<PricePrintType>("Einzelpreis", mPrintNotPrintCaption, "");
-                    mUnitPrice.SelectValue(Model.UnitPrice);
+                    if (Model != null)
+                    {
+                        mUnitPrice.SelectValue(Model.UnitPrice);
+                    }
                 }
                 return mUnitPrice;
             }
@@ -83,7 +89,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Pri
                 if (mConsNumber == null)
                 {
                     mConsNumber = new EnumVM<YesNo>("Bonnummer", mPrintNotPrintCaption, "");
-                    mConsNumber.SelectValue(Model.ConsNumber);
+                    if (Model != null)
+                    {
+                        mConsNumber.SelectValue(Model.ConsNumber);
+                    }
                 }
                 return mConsNumber;
             }
