@@ -609,12 +609,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk
         }
 
         /// <summary>
-        /// The rights stay editable for every clerk type except CLERK. Halo, Lalo and ClerkTypeEnum
+        /// The rights are editable only for clerk type CLERK. Halo, Lalo and ClerkTypeEnum
         /// are not affected.
         /// </summary>
         private void ClerkTypeChangedHandler(Object pSender, EnumVM<ECRConfigurationSwitches.ClerkType2>.SelectedValueChangedEventArgs pArgs)
         {
-            EnableRightSwitches(ClerkType2.GetEnum() != ECRConfigurationSwitches.ClerkType2.CLERK);
+            EnableRightSwitches(ClerkType2.GetEnum() == ECRConfigurationSwitches.ClerkType2.CLERK);
         }
 
         /// <summary>
