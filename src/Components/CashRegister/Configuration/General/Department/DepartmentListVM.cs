@@ -28,7 +28,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
         {
             this.Owner = pOwner;
 
-            if (pOther != null && pOther.Items != null)
+            if (pOther != null && pOther.Items != null && pOther.Model != null)
             {
                 foreach (Department dep in pOther.Model)
                 {
@@ -393,7 +393,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
         public void AllNamesToLowercase()
         {
             // Names to lower
-            if (base.Items != null)
+            if (base.Items != null && this.Model != null)
             {
                 foreach (Department dep in this.Model)
                 {
@@ -435,7 +435,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
         public void AllNamesToUppercase()
         {
             // Names to upper
-            if (base.Items != null)
+            if (base.Items != null && this.Model != null)
             {
                 foreach (Department dep in this.Model)
                 {
