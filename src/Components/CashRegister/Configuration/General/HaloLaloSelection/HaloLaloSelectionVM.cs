@@ -32,7 +32,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.HaloL
             {
                 if (mHalo == null)
                 {
-                    var vValueList = new List<string> { "Unbegrenzt", "1-x", "10-x", "100-x", "1000-x", "10000-x", "100000-x", "1000000-x" };
+                    var vValueList = new List<string> { "Unbegrenzt", "x-9", "x-99", "x-999", "x-9999", "x-99999", "x-999999", "x-9999999" };
                     mHalo = new EnumVM<MDMS_Common.Enum.ECRConfigurationSwitches.Halo>("Obere Preiseingabe-Grenze", vValueList, "Anzahl der Stellen, die maximal eingegeben werden können");
                     mHalo.SelectedValueChanged += new EnumVM<MDMS_Common.Enum.ECRConfigurationSwitches.Halo>.SelectedValueChangedEvent(SelectedRegionChangedHandler);
                     // Highminus0 is the "Unbegrenzt" choice and the default for both limits.
@@ -52,7 +52,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.HaloL
         {
             get
             {
-                var vValueList = new List<string>{"Unbegrenzt", "x-9", "x-99", "x-999", "x-9999", "x-99999", "x-999999", "x-9999999"};
+                var vValueList = new List<string>{"Unbegrenzt", "1-x", "10-x", "100-x", "1000-x", "10000-x", "100000-x", "1000000-x"};
                 if (mLalo == null)
                 {
                     mLalo = new EnumVM<MDMS_Common.Enum.ECRConfigurationSwitches.Halo>("Untere Preiseingabe-Grenze", vValueList, "Anzahl der Stellen, die mindestens eingegeben werden müssen");
