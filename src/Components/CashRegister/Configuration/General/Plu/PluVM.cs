@@ -949,6 +949,28 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu
                     lModel = new PluDTO(lModel, true);
                 }
                 SetValues(lModel);
+                // Drop the selections built from the previous model so they are rebuilt from the
+                // new one. Price levels and halo/lalo go first, because the sign and open preset
+                // selections push their state into them when rebuilt.
+                PriceLevel = null;
+                HaloLaloSelection = null;
+                PositiveNegative = null;
+                OpenPreset = null;
+                PluType = null;
+                PluClass = null;
+                Tare2Compulsory = null;
+                Scale = null;
+                OderOut = null;
+                OrderOut1280 = null;
+                OrderRec = null;
+                StandardTaxRate = null;
+                TakeOutTaxrate = null;
+                TicketCountSelection = null;
+                PreparationGroupOneSelection = null;
+                PreparationGroupTwoSelection = null;
+                DepartmentSelection = null;
+                mPluID = 0;
+                ThrowPropertyChangedEvent("PluID");
             }
         }
 
