@@ -64,12 +64,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
         {
             Owner = pOwner;
 
-            if (pOwner == null || pOwner.Owner == null || pOwner.Owner.Owner == null || pOwner.Owner.Owner.ECRMetaData == null)
+            if (pOwner != null && pOwner.Owner != null && pOwner.Owner.Owner != null && pOwner.Owner.Owner.ECRMetaData == null)
             {
                 ElectronicCashRegisterDTO cash = Owner.Owner.Owner.Model;
                 KeyboardLayoutMetadata = ServiceFactory.Instance.ECRConfigurationService.GetKeyboardLayoutMetadataByModel(cash);
             }
-            else
+            else if (pOwner != null && pOwner.Owner != null && pOwner.Owner.Owner != null)
             {
                 KeyboardLayoutMetadata = pOwner.Owner.Owner.ECRMetaData.Model.Keyboard;
             }
