@@ -201,6 +201,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
                         // Level 1 is stored in Model.Plu, and levels 2 and 3 in their own fields.
                         // Other levels keep the content type change but store nothing.
                         if (SelectedLevel == 1) {
+                            ResetDepartment();
                             Model.Plu = newPlu.ToDataTransferObject();
                             PluLevel1 = newPlu;
                         } else if (SelectedLevel == 2) {
@@ -254,9 +255,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
                     if (SelectedLevel == 2) {
                         PluLevel2 = null;
                         PluLevel3 = null;
+                        Model.PluLevel2 = null;
+                        Model.PluLevel3 = null;
                     } else if (SelectedLevel == 3)
                     {
                         PluLevel3 = null;
+                        Model.PluLevel3 = null;
                     }
                 } else if (SelectedLevel != 1) {
                     return;
@@ -264,10 +268,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
                 KeyboardKeyContentType = KeyboardKeyContentType.Function;
                 if (function != null) {
                     Function = function;
-                    // ResetMappedData clears every plu level in the model, not only the selected
-                    // one, before the function is stored.
-                    ResetMappedData();
-                    Model.Function = function.ToDataTransferObject();
+                    // On level 1, ResetMappedData clears every plu level in the model before the
+                    // function is stored. Other levels keep the level-1 plu and its function.
+                    if (SelectedLevel == 1) {
+                        ResetMappedData();
+                        Model.Function = function.ToDataTransferObject();
+                    }
 
                 }
                 SetCaption();
@@ -740,15 +746,21 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
             if (SelectedLevel == 1) {
                 // This follows the department colour of the plu on the current level, whichever
                 // plu raised the change.
-                Color = PluLevel1.DepartmentSelection.SelectedItem.ColorSelection.SelectedItem;
+                if (PluLevel1 != null) {
+                    Color = PluLevel1.DepartmentSelection.SelectedItem.ColorSelection.SelectedItem;
+                }
             }
             else if (SelectedLevel == 2)
             {
-                Color = PluLevel2.DepartmentSelection.SelectedItem.ColorSelection.SelectedItem;
+                if (PluLevel2 != null) {
+                    Color = PluLevel2.DepartmentSelection.SelectedItem.ColorSelection.SelectedItem;
+                }
             }
             else if (SelectedLevel == 3)
             {
-                Color = PluLevel3.DepartmentSelection.SelectedItem.ColorSelection.SelectedItem;
+                if (PluLevel3 != null) {
+                    Color = PluLevel3.DepartmentSelection.SelectedItem.ColorSelection.SelectedItem;
+                }
             }
         }
        
