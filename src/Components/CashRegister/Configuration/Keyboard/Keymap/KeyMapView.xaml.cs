@@ -38,9 +38,11 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
             if (pMap == null || pMap.Items == null)
                 return;
 
-            // Only the tiles are removed. Row and column definitions stay, so the grid only grows
-            // across redraws.
+            // The tiles and the row and column definitions are removed, so the grid is rebuilt
+            // for the current key map on every redraw.
             this.LayoutTable.Children.Clear();
+            this.LayoutTable.RowDefinitions.Clear();
+            this.LayoutTable.ColumnDefinitions.Clear();
 
             foreach (KeyboardKeyVM key in pMap.Items)
             {
@@ -409,6 +411,13 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
                 }
                 sizeX -= 5;
                 sizeY -= 5;
+
+                // Fewer keys than rows or columns give a zero divisor, so the 70 minimum applies.
+                if (double.IsInfinity(sizeX) || double.IsNaN(sizeX) || double.IsInfinity(sizeY) || double.IsNaN(sizeY))
+                {
+                    sizeX = 0;
+                    sizeY = 0;
+                }
             }
             catch
             {
