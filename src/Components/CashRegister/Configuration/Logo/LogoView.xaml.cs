@@ -15,7 +15,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Logo
         private void SelectImageClick(object pSender, RoutedEventArgs pE)
         {
             String fileName = ShowImageSelection();
-            ImagePathTextBox.Text = fileName;
+            if (!String.IsNullOrEmpty(fileName))
+                ImagePathTextBox.Text = fileName;
         }
 
         /// <summary>
