@@ -53,6 +53,11 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.ECR220
                 {
                     // The department comes from the item just picked, while the enum fields below
                     // read the changed combo's DataContext.
+                    if (((SelectionChangedEventArgs) pE).AddedItems.Count == 0)
+                    {
+                        return;
+                    }
+
                     DepartmentVM selectedDepartment = ((SelectionChangedEventArgs) pE).AddedItems[0] as DepartmentVM;
                     foreach (var item in currentGrid.SelectedItems)
                     {
