@@ -279,9 +279,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
                        ? new PluListVM(new List<MDMS_Common.DTO.Configuration.PluDTO>(), this)
                        : new PluListVM(pDto.Plus, this);
             Plus.InvalidPluCountChanged += InvalidPluCountChanged;
+            Plus.ClerkReportPluCountChanged += ClerkReportPlusCountChangedHandler;
+            Plus.Items.CollectionChanged += PlusChangedHandler;
 
             // Update PluCount & other external stats
             SetPluCountCaption();
+            SetClerkReportCountCaption(Plus.ClerkReportPluCount);
         }
 
         private void ClerkReportPlusCountChangedHandler(object pPsender, PluListVM.ClerkReportPluCountChangedEventArgs pPargs)
