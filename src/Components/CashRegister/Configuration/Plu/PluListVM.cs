@@ -88,8 +88,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
 			}
 			// The limits are read before this so the captions built next show them.
 			SetValues ( pList );
-			SetClerkReportCaption();
-			SetChainedPluCaption();
+			ClerkReportPluCount = Items.Count ( item => item.Model.IsClerkReportPlu );
+			ChainingPluChangedHandler ( this , null );
 		}
 
 		public PluListVM ( PluListVM pPlus , ECRPLUConfigurationVM pOwner , bool pPagingActive = true )
@@ -100,6 +100,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
 			// Items now shares pPlus's collection instance rather than the PluVMs that the chained
 			// constructor built from pPlus.Model.
 			Items = pPlus.Items;
+			Items.CollectionChanged += ItemsCollectionChangedHandler;
 			if( ActiveItems == null )
 			{
 				ActiveItems = new ObservableCollection<PluVM>();
@@ -133,10 +134,17 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
 		}
 		public void DoFilterAndPaging ( bool pUpdatePages = true )
 		{
-			// With no items this returns before touching ActiveItems, so after Clear it keeps
-			// whatever it last held.
+			// With no items this empties ActiveItems and returns before filtering.
 			if( Items.Count == 0 )
 			{
+				if( ActiveItems != null )
+				{
+					ActiveItems.Clear();
+				}
+				if( pUpdatePages )
+				{
+					Paginator.SetItemCount ( 0 );
+				}
 				return;
 			}
 
@@ -322,8 +330,20 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
 			// item count.
 			if( pUpdatePages )
 			{
-				Paginator.SetItemCount ( Items.Count );
+				Paginator.SetItemCount ( Items.Count ( item => MatchesFilter ( item , startID , endID , name , departmentID ) ) );
 			}
+		}
+
+		private bool MatchesFilter ( PluVM pItem , long pStartID , long pEndID , string pName , long pDepartmentID )
+		{
+			bool nameActive			= Filter.IsNameFilterActive();
+			bool idActive			= Filter.IsIDFilterActive();
+			// Follows the branch order in DoFilterAndPaging: the department filter applies together
+			// with the ID filter or when no name filter is active.
+			bool useDepartment		= Filter.IsDepartmentFilterActive() && ( idActive || !nameActive );
+			return ( !idActive || ( pItem.Model.PluID >= pStartID && pItem.Model.PluID <= pEndID ) )
+			       && ( !nameActive || pItem.Model.Name.ToLower().Contains ( pName ) )
+			       && ( !useDepartment || pItem.DepartmentSelection.SelectedItem.Model.DepartmentID == pDepartmentID );
 		}
 
 		#region ClerkPluCount
@@ -776,7 +796,6 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
 			// This raises CollectionChanged, which refilters, so SetValues filters once per item
 			// it loads.
 			Items.Add ( pItem );
-			Paginator.SetItemCount ( Items.Count );
 		}	
 		public void	Clear ()
 		{
