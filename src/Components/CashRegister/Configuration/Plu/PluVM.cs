@@ -819,7 +819,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
 
             // Model is replaced last, so selectors created lazily above were seeded from the
             // previous Model. The DTO is kept by reference, not copied.
-            Model = pDTO;
+            if (!ReferenceEquals(Model, pDTO))
+            {
+                if (Model != null) { Model.PropertyChanged -= ModelPropertyChanged; }
+                Model = pDTO;
+                SubscribeToModel();
+            }
             
         }
 
