@@ -64,6 +64,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists.Fu
                 this.Model = new PopUpFunctionListDTO();
 
             // Model.Functions is reused and refilled in place, in item order.
+            if (this.Model.Functions == null)
+                this.Model.Functions = new System.Collections.Generic.List<MDMS_Common.DTO.Configuration.System.Functions.FunctionDTO>();
             this.Model.Functions.Clear();
             foreach(FunctionVM lFunction in this.Items)
             {
