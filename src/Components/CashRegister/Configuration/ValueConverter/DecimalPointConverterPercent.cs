@@ -40,9 +40,16 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ValueConverte
 		public object ConvertBack(object pValue, Type pTargetType, object pArameter, CultureInfo pCulture)
 		{
 			// Both '.' and ',' are stripped before parsing, so "12,34" and "12.34" both become
-			// "1234" and "1.234,56" becomes "123456". The int cast drops any fraction left over
-			// and throws OverflowException outside the int range.
-			return (int)ConvertHelper.StringToDecimal(pValue.ToString().Replace(".", "").Replace(",", ""));
+			// "1234" and "1.234,56" becomes "123456". The digits after the last '.' or ',' count
+			// as decimals and the result is scaled to hundredths, so "12" becomes 1200. The int
+			// cast drops any fraction left over and throws OverflowException outside the int range.
+			string text = pValue.ToString().Trim();
+			int separator = text.LastIndexOfAny(new[] { '.', ',' });
+			int decimals = separator < 0 ? 0 : text.Length - separator - 1;
+			decimal number = ConvertHelper.StringToDecimal(text.Replace(".", "").Replace(",", ""));
+			for (; decimals < 2; decimals++) number *= 10;
+			for (; decimals > 2; decimals--) number /= 10;
+			return (int)number;
 		}
 	}
 }
