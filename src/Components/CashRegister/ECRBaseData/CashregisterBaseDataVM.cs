@@ -32,7 +32,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.ECRBaseData
                 if (value != null)
                 {
                     // allow only letters, numbers, umlauts, whitespace and + _ -.  throw out anything else
-                    value = Regex.Replace(value, @"[^a-zA-Z0-9ß+_öüä\-\s]+", string.Empty, RegexOptions.Singleline);
+                    value = Regex.Replace(value, @"[^a-zA-Z0-9ß+_öüäÖÜÄ\-\s]+", string.Empty, RegexOptions.Singleline);
                 }
 
                 if (string.IsNullOrWhiteSpace(value))
