@@ -104,9 +104,14 @@ namespace MDMS_GUI.DataAccess
             // This raises an event directly without touching the counter. Only the
             // SetIsDataLoading pair decides when loading ends.
             OnDataLoading(new DataLoadingEventArgs { IsDataLoading = true });
-            var result = ServiceFactory.Instance.LocalCashRegisterService.CashRegisterExists(pCr.ToDataTransferObject());
-            SetIsDataLoading(false);
-            return result;
+            try
+            {
+                return ServiceFactory.Instance.LocalCashRegisterService.CashRegisterExists(pCr.ToDataTransferObject());
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
         }
 
         public ViewModel.Components.CashRegister.CashRegisterVM StoreRegister(ViewModel.Components.CashRegister.CashRegisterVM pRegister)
@@ -116,6 +121,8 @@ namespace MDMS_GUI.DataAccess
                 throw new ArgumentNullException("pRegister");
             }
             SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_PersistingData"));
+            try
+            {
             var ecr = pRegister.ToDataTransferObject();
             if (ecr == null)
             {
@@ -131,7 +138,11 @@ namespace MDMS_GUI.DataAccess
             // setting.
             ecr.MDMSMetadata.MDMSVersion = ConfigurationManager.AppSettings.Get("Version");
             ServiceFactory.Instance.LocalCashRegisterService.Store(ecr);
-            SetIsDataLoading(false);
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
             // The same view model that was passed in is returned. It is not rebuilt from what was
             // stored.
             return pRegister;
@@ -155,10 +166,11 @@ namespace MDMS_GUI.DataAccess
             }
             catch (Exception ex)
             {
-                // The error is wrapped, logged and rethrown. The exception leaves before
-                // SetIsDataLoading(false), so the counter is not decremented on this path.
+                // The error is wrapped, logged and rethrown. The counter is decremented before
+                // the exception leaves.
                 Exception exception = new Exception("Error while fetching all ECR", ex);
                 Log.Error(exception);
+                SetIsDataLoading(false);
                 throw exception;
             }
             SetIsDataLoading(false);
@@ -390,16 +402,28 @@ namespace MDMS_GUI.DataAccess
             SetIsDataLoading(true, "Schreibe Kassenunabhängige Vorlage");
             // The view model is converted to a DTO before storing. ImportCustomTemplate stores the
             // model itself.
-            CashregisterConfiguration config = pConfig.ToDataTransferObject();
-            ServiceFactory.Instance.TemplateService.StoreAsCustomTemplate(config);
-            SetIsDataLoading(false);
+            try
+            {
+                CashregisterConfiguration config = pConfig.ToDataTransferObject();
+                ServiceFactory.Instance.TemplateService.StoreAsCustomTemplate(config);
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
         }
 
         public void ExportConfigurationTemplate(string pFileSystempath, string pFilename)
         {
             SetIsDataLoading(true, "Exportiere Kassenunabhängige Vorlage");
-            ServiceFactory.Instance.TemplateService.ExportTemplate(pFileSystempath, pFilename);
-            SetIsDataLoading(false);
+            try
+            {
+                ServiceFactory.Instance.TemplateService.ExportTemplate(pFileSystempath, pFilename);
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
         }
 
         public void ImportCustomTemplate(ViewModel.Components.CashRegister.Configuration.CashregisterConfigurationVM pConfig)
@@ -407,10 +431,16 @@ namespace MDMS_GUI.DataAccess
             SetIsDataLoading(true, "Importiere Kassenunabhängige Vorlage");
             // This uses the model object directly, unlike SaveAsCustomTemplate, so the new
             // CreationDate (local time) is written onto the caller's model.
-            CashregisterConfiguration config = pConfig.Model;
-            config.CreationDate = DateTime.Now;
-            ServiceFactory.Instance.TemplateService.StoreAsCustomTemplate(config);
-            SetIsDataLoading(false);
+            try
+            {
+                CashregisterConfiguration config = pConfig.Model;
+                config.CreationDate = DateTime.Now;
+                ServiceFactory.Instance.TemplateService.StoreAsCustomTemplate(config);
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
         }
 
 
@@ -576,9 +606,14 @@ namespace MDMS_GUI.DataAccess
             }
 
             SetIsDataLoading(true, "Exportiere");
-            var result = ServiceFactory.Instance.FileExportService.Export(pPara);
-            SetIsDataLoading(false);
-            return result;
+            try
+            {
+                return ServiceFactory.Instance.FileExportService.Export(pPara);
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
         }
 
         #region ECRFunctions
@@ -637,9 +672,16 @@ namespace MDMS_GUI.DataAccess
         public GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM LoadJournal(CashRegister pCashRegister, Common_Journal.JournalModels.StandardJournal.Current.JournalFilter.DateFilter.DateFilterDTO pDateFilter)
         {
             SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
-            var journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegister, pDateFilter);
-            pCashRegister.Journal = journal;
-            SetIsDataLoading(false);
+            Common_Journal.JournalModels.StandardJournal.Current.StandardJournalDTO journal;
+            try
+            {
+                journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegister, pDateFilter);
+                pCashRegister.Journal = journal;
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
             return new GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM(journal);
         }
         #endregion
@@ -652,13 +694,20 @@ namespace MDMS_GUI.DataAccess
         public ViewModel.Components.CashRegister.ConfigurationHistory.ConfigurationHistoryVM GetConfigurationHistory(ViewModel.Components.CashRegister.CashRegisterVM pRegister, int pMaxResults)
         {
             SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
-            CashregisterConfigurationList lConfigurations = ServiceFactory.Instance.LocalConfigurationService.Load(new MDMS_Core.Service.Configuration.LoadConfigurationParameter
-                                                                                                                 {
-                                                                                                                     ConfigurationSource = MDMS_Core.Service.Configuration.ConfigurationSource.Local,
-                                                                                                                     MaxResults = pMaxResults,
-                                                                                                                     CashRegister = pRegister.Model
-                                                                                                                 });
-            SetIsDataLoading(false);
+            CashregisterConfigurationList lConfigurations;
+            try
+            {
+                lConfigurations = ServiceFactory.Instance.LocalConfigurationService.Load(new MDMS_Core.Service.Configuration.LoadConfigurationParameter
+                                                                                         {
+                                                                                             ConfigurationSource = MDMS_Core.Service.Configuration.ConfigurationSource.Local,
+                                                                                             MaxResults = pMaxResults,
+                                                                                             CashRegister = pRegister.Model
+                                                                                         });
+            }
+            finally
+            {
+                SetIsDataLoading(false);
+            }
             ConfigurationHistoryDTO lHistory = new ConfigurationHistoryDTO();
             if (lConfigurations.Count > 0)
             {
