@@ -115,8 +115,8 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
 		/// <param name="pForceInitialization">forces a new Initialization of this module</param> 
 		public override void Init(bool pForceInitialization = false)
 		{
-			// The view is chosen before usability is computed. This call throws for a register
-			// without a model, or for a model flagged for a built-in screen that has none here.
+			// The view is chosen before usability is computed. This call throws for a model
+			// flagged for a built-in screen that has none here.
 			SetViewByECRModel();
             SetIsUseable();
 
@@ -273,18 +273,19 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             if (SelectedCashregister.Model == null) return;
 
             MDMS_Common.DTO.Cashregister.CashRegister lModel = SelectedCashregister.Model;
+            // Both panels are hidden first, so a register without a model shows neither, and
+            // otherwise at most the branch that applies makes one visible.
+            InternalProgrammingGuiVisibility = Visibility.Collapsed;
+            ExternalProgrammingToolVisibility = Visibility.Collapsed;
             CashregisterModelMetadata lMetaData;
             if (lModel.CashregisterModel != null)
                 lMetaData = lModel.CashregisterModel.Metadata;
             else
             {
-                // A register that has data but no model throws instead of showing an empty view.
-                throw new ArgumentException();
+                // A register that has data but no model shows neither panel.
+                return;
             }
             
-            // Both panels are hidden first, so at most the branch that applies makes one visible.
-            InternalProgrammingGuiVisibility = Visibility.Collapsed;
-            ExternalProgrammingToolVisibility = Visibility.Collapsed;
             Common_Journal.General.Enumerals.ECRModel lECRModel = lMetaData.AsEnum;
 
 
