@@ -30,6 +30,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
 
         private CashregisterConfigurationListVM mConfigs;
         private BackgroundWorker mConfigLoader;
+        private LoadConfigurationParameter mPendingLoadParameter;
         private RelayCommand mSaveConfigCommand;
 
         private RelayCommand mExportExcelCommand;
@@ -336,11 +337,15 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
                 Configs.Clear();
             }
 
-            // When a load is already running this request does not start a second one. The running
-            // load's completion re-enables the controls.
+            // When a load is already running this request does not start a second one. It is kept
+            // and started when the running load completes.
             if (ConfigLoader != null && ConfigLoader.IsBusy == false)
             {
                 ConfigLoader.RunWorkerAsync(paras);
+            }
+            else if (ConfigLoader != null)
+            {
+                mPendingLoadParameter = paras;
             }
             // Completion is posted back to the thread that started the worker. When called on the
             // UI thread, setting the flag after starting still takes effect before
@@ -410,16 +415,26 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
 
         private void ConfigLoaderCompleted(object pSender, RunWorkerCompletedEventArgs pE)
         {
-            if (pE == null || pE.Result == null)
+            if (pE == null)
             {
                 return;
             }
-            var lst = pE.Result as CashregisterConfigurationList;
+            if (mPendingLoadParameter != null)
+            {
+                LoadConfigurationParameter next = mPendingLoadParameter;
+                mPendingLoadParameter = null;
+                ConfigLoader.RunWorkerAsync(next);
+                return;
+            }
+            var lst = pE.Error == null ? pE.Result as CashregisterConfigurationList : null;
             if (Configs == null)
             {
                 Configs = new CashregisterConfigurationListVM(null, GetSelectedCashregisterVM());
             }
-            Configs.SetValues(lst);
+            if (lst != null)
+            {
+                Configs.SetValues(lst);
+            }
             IsEnabled = true;
             if (Owner != null && Owner.ConfigurationTransfer != null)
             {
