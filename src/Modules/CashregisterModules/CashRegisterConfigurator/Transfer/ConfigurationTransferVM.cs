@@ -149,6 +149,10 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
         /// </summary>
         private void LoadConfigCommandExecute(object pObj)
         {
+            if (LoadWorker.IsBusy)
+            {
+                return;
+            }
             
             var arg = new ReadConfigurationParameter()
                           {
@@ -312,6 +316,15 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
         /// </summary>
         private void LoadWorkerCompleted(object pSender, RunWorkerCompletedEventArgs pE)
         {
+            if (Status != null)
+            {
+                Status.Clear();
+            }
+            if (pE != null && pE.Error != null)
+            {
+                ABaseVM.Log.Error(pE.Error);
+                MessageBox.Show(LanguageManager.LanguageManager.GetValueByName("Configuration_GenerationFailed") + ": " + pE.Error.Message);
+            }
             
             if (Owner != null && Owner.ConfigurationManager != null)
             {
