@@ -104,11 +104,15 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer
         private void CashRegisterChangedHandler(object pPsender, CashregisterChangedEventArgs pPargs)
         {
             DetectIsUseable();
-            SelectedCashregister.Journal = null;
+            if (SelectedCashregister != null)
+            {
+                SelectedCashregister.Journal = null;
+            }
             MonthList = null;
         }
 
         private BackgroundWorker mJournalLoader;
+        private ElectronicCashRegisterDTO mLoadingCashregister;
         private BackgroundWorker JournalLoader
         {
             get
@@ -126,9 +130,16 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer
 
         private void JournalLoaderCompleted(object pSender, RunWorkerCompletedEventArgs pE)
         {
-            // A null result, because of no argument or no register DTO, leaves the current journal
-            // untouched.
-            if (pE == null || pE.Result == null)
+            // A result loaded for a register that is no longer selected is discarded and the
+            // journal of the current register is requested instead.
+            if (SelectedCashregister == null || SelectedCashregister.Model != mLoadingCashregister)
+            {
+                LoadJournalIfNeccessary();
+                return;
+            }
+            // A failed load or a null result, because of no argument or no register DTO, leaves the
+            // current journal untouched.
+            if (pE == null || pE.Error != null || pE.Result == null)
             {
                 return;
             }
@@ -196,6 +207,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer
             // Requests made while a load runs are dropped, not queued.
             if (!JournalLoader.IsBusy)
             {
+                mLoadingCashregister = SelectedCashregister.Model;
                 JournalLoader.RunWorkerAsync(GetLoaderParameter());
             }
         }
