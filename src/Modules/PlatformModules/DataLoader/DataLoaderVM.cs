@@ -30,6 +30,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader
         private CashregisterJournalDataLoaderVM mCashregisterDataLoader;
         private SecurityDataLoaderVM mSecurityDataLoader;
         private DataIntegratorVM mDataIntegrator;
+        private int mPendingExtractions;
         #endregion
 
         public string CashregisterDataExtractionPath { get; set; }
@@ -267,8 +268,8 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader
         #region Handler
         /// <summary>
         /// Second stage. Each security result carries a tar archive, and its cash register journals
-        /// are extracted to CashregisterDataExtractionPath. Journal loading starts when extraction
-        /// completes. With no security results, it starts straight away.
+        /// are extracted to CashregisterDataExtractionPath. Journal loading starts when the last
+        /// extraction completes. With no security results, it starts straight away.
         /// </summary>
         private void SecurityDataLoadedHandler(object pSender, ADataloaderComponentVM.DataLoadedEventArgs pArgs)
         {
@@ -279,6 +280,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader
             SecurityData.SecurityLoaderResult.SecurityDataResultListVM lResult= this.SecurityDataLoader.ResultList;
             if (lResult != null && lResult.Items != null && lResult.Items.Count>0)
             {
+                this.mPendingExtractions = lResult.Items.Count;
                 foreach (SecurityData.SecurityLoaderResult.SecurityDataResultVM lResultItem in lResult.Items)
                 {
                     Common_Journal.JournalModels.SecurityData.BSITar.BsiTar lBsiTar = lResultItem.Model.TarContainer;
@@ -296,6 +298,16 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader
 
         private void JournalExtractionCompletedHandler(object pSender, RunWorkerCompletedEventArgs pE)
         {
+            BackgroundWorker lWorker = pSender as BackgroundWorker;
+            if (lWorker != null)
+            {
+                lWorker.RunWorkerCompleted -= JournalExtractionCompletedHandler;
+            }
+            this.mPendingExtractions--;
+            if (this.mPendingExtractions > 0)
+            {
+                return;
+            }
             this.CashregisterDataLoader.RunBackground();
         }
 
