@@ -35,7 +35,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.Integrator
         protected override void BackgroundWorkerCompleted(object pSender, RunWorkerCompletedEventArgs pE)
         {
             if (pE == null) { return; }
-            IntegrationResultList lResult = pE.Result as IntegrationResultList;
+            IntegrationResultList lResult = pE.Error == null ? pE.Result as IntegrationResultList : null;
             // The setter calls Owner.SetVisibilities. Once items exist, that hides the picker,
             // results and store button.
             this.IntegrationResult = new IntegrationResultListVM(lResult);
