@@ -109,8 +109,8 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.Integrator.Integ
 
         private RatioVM GetPercentualDifference()
         {
-            // Returns null when there is no file list or the list contains no files.
-            if (Model.TouchedFileList != null && Model.TouchedFileList.ContainsFiles())
+            // Returns null when there is no model, no file list or the list contains no files.
+            if (Model != null && Model.TouchedFileList != null && Model.TouchedFileList.ContainsFiles())
             {
                 var newFiles = Model.TouchedFileList.GetByType(JournalFileUpdateAction.NEW);
                 var updatedFiles = Model.TouchedFileList.GetByType(JournalFileUpdateAction.UPDATED);
