@@ -209,7 +209,13 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elem
             return;
          }
 
-         Result = pE.Result as IntegrationResultDTO;
+         Result = pE.Error == null ? pE.Result as IntegrationResultDTO : null;
+
+         if (pE.Error != null)
+         {
+            SetErrorMessage("Integration abgebrochen. " + pE.Error.Message);
+            return;
+         }
 
          // An error is shown only for NoIntegration. The validity detail is appended only when
          // some files failed validation.
@@ -223,7 +229,8 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elem
             SetErrorMessage(err);
          }
 
-         // Advances the wizard whether or not an error message was set.
+         // Advances the wizard whether or not NoIntegration set an error message; a failed
+         // integration returns above and stays on this step for a retry.
          ExecuteNextStepCommand();
       }
 
