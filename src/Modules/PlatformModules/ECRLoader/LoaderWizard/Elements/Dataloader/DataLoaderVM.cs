@@ -261,6 +261,13 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elem
         private void DataLoaderBackroundCompleted(object pSender, RunWorkerCompletedEventArgs pE)
         {
             VMVisibility = Visibility.Visible;
+            if (pE.Error != null)
+            {
+                Result = null;
+                Message = pE.Error.Message;
+                ErrorVisibility = Visibility.Visible;
+                return;
+            }
             // Anything that is not an ECRDataloaderResultDTO, including null, leaves Result null,
             // so Next stays disabled.
             Result = pE.Result as ECRDataloaderResultDTO;
