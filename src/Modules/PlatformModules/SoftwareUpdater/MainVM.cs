@@ -397,6 +397,12 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareUpdater
         /// <param name="pE">The <see cref="RunWorkerCompletedEventArgs"/> instance containing the event data.</param>
         private void VersionDownloaderCompleted(object pSender, RunWorkerCompletedEventArgs pE)
         {
+            if (pE.Error != null)
+            {
+                MessageBox.Show(pE.Error.Message);
+                return;
+            }
+
             System.IO.FileInfo lInstallerFile = (System.IO.FileInfo)pE.Result;
 
             MessageBoxResult lResult = MessageBox.Show("Neue Version ist nun bereit zum Installieren. Jetzt Installieren?", "Download komplett", MessageBoxButton.OKCancel);
@@ -420,6 +426,11 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareUpdater
         /// <param name="pObj">The object (not used).</param>
         private void UpdateCommandExecute(object pObj)
         {
+            if (VersionDownloader.IsBusy)
+            {
+                return;
+            }
+
             VersionDownloader.RunWorkerAsync();
         }
 
@@ -429,7 +440,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareUpdater
         /// <param name="pObj">The object (not used).</param>
         private bool UpdateCommandCanExecute(object pObj)
         {
-            return !IsLatestVersion;
+            return !IsLatestVersion && !VersionDownloader.IsBusy;
         }
 
         #endregion
