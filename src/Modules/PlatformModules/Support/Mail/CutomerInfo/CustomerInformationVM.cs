@@ -98,7 +98,7 @@ private string mEMailAdress;
             string email = pEMail;
 
             Regex rEMail =
-                new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
 
             if (rEMail.Match(email).Success)
             {
