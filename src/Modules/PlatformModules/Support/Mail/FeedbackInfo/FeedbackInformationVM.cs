@@ -126,6 +126,12 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.Support.Mail.FeedbackInfo
         protected sealed override void SetValues(FeedbackInformationDTO pDto)
         {
             Model = pDto;
+            FeedbackTypeEnum.SelectValue(pDto.FeedbackType);
+            Component.SelectValue(pDto.Component);
+            if (pDto.CustomerInformation != null)
+            {
+                CustomerInformation = new CutomerInfo.CustomerInformationVM(pDto.CustomerInformation);
+            }
             // Set through the property so the loaded message is validated.
             Message = pDto.Message;
         }
