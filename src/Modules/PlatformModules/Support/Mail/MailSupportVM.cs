@@ -83,11 +83,16 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.Support.Mail
         }
 
         /// <summary>
-        /// The medium is forced to e-mail after conversion. RunWorkerAsync throws
-        /// InvalidOperationException if a previous send is still running.
+        /// The medium is forced to e-mail after conversion. A click while a previous send is
+        /// still running is ignored before the form is copied into the DTO that send reads.
         /// </summary>
         private void SendCommandExecute(object pObj)
         {
+            if (SendWorker.IsBusy)
+            {
+                return;
+            }
+
             FeedbackInformationDTO dto = FeedbackInformation.ToDataTransferObject();
             dto.FeedbackMedium = MDMS_Common.Enum.SoftwareSwitches.FeedbackMedium.EMail;
             
