@@ -152,7 +152,15 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ToolsSelection.Elements
             {
                 processStartInfo.WorkingDirectory = fileInfo.Directory.FullName;
             }
-            Process.Start(processStartInfo);
+            try
+            {
+                Process.Start(processStartInfo);
+            }
+            catch (Exception e)
+            {
+                Log.Warn(e);
+                System.Windows.Forms.MessageBox.Show("Das Werkzeug konnte nicht gestartet werden.");
+            }
         }
 
         private bool StartAsAdministratorCommandCanExecute(object pObj)
