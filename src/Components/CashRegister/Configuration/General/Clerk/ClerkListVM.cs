@@ -275,9 +275,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk
         /// <param name="pModel">ClerkDTO list with the data</param>
         public void SetValues(List<ClerkDTO> pModel)
         {
-            // Items is replaced, not merged. A failure while building a clerk, or a null pModel,
-            // is only logged as a warning. Items then holds the clerks added before the failure,
-            // or none.
+            // Items is replaced, not merged. A null pModel is only logged as a warning and leaves
+            // Items empty; a failure while building a clerk is logged and passed on to the caller.
             try
             {
                 Items = new ObservableCollection<ClerkVM>();
@@ -290,6 +289,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk
             catch (Exception e_)
             {
                 GUI_Common_Journal.Common.ABaseVM.Log.Warn(e_);
+                if (pModel != null) throw;
             }
         }
 
