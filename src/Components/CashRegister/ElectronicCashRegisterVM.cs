@@ -202,11 +202,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
             {
                 if (value != null)
                 {
-                    // Removes every character other than ASCII letters, digits, lowercase ß ö ü ä,
-                    // '+', '_', '-' and whitespace. "Kasse #1/Nord" becomes "Kasse 1Nord".
-                    // Uppercase umlauts are removed as well, since the class lists only lowercase
-                    // ones.
-                    value = System.Text.RegularExpressions.Regex.Replace(value, @"[^a-zA-Z0-9ß+_öüä\-\s]+", String.Empty, System.Text.RegularExpressions.RegexOptions.Singleline);
+                    // Removes every character other than ASCII letters, digits, ß and the umlauts
+                    // ä ö ü Ä Ö Ü, '+', '_', '-' and whitespace. "Kasse #1/Nord" becomes "Kasse 1Nord".
+                    value = System.Text.RegularExpressions.Regex.Replace(value, @"[^a-zA-Z0-9ß+_öüäÖÜÄ\-\s]+", String.Empty, System.Text.RegularExpressions.RegexOptions.Singleline);
 
                 }
                 // Null, empty or all-removed input such as "###" is ignored: the old name stays
