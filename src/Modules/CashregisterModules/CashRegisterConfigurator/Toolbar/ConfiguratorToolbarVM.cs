@@ -345,8 +345,8 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
         private void GenerationWorkerCompleted(object pSender, RunWorkerCompletedEventArgs pE)
         {
             // Only a successful transfer is added to the history, stamped with the local time at
-            // completion.
-            if (!(bool)(pE.Result))
+            // completion. A failed worker or one that set no result adds nothing.
+            if (pE.Error != null || !(pE.Result is bool) || !(bool)(pE.Result))
             {
                 return;
             }
