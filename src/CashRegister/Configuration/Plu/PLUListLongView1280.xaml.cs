@@ -59,6 +59,8 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                             // Only the first added item is used. The as cast turns anything that
                             // is not a DepartmentVM into null, and that null is then assigned to
                             // every selected row.
+                            if (((SelectionChangedEventArgs)pE).AddedItems.Count == 0)
+                                break;
                             var item = ((SelectionChangedEventArgs)pE).AddedItems[0] as DepartmentVM;
 
                             // Rows that are not PluVM are skipped.

@@ -59,8 +59,13 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
 
                 if ( lControlName == "ComboBoxDepartment" )
                 {
-                    // Assumes the routed event is a SelectionChangedEventArgs with at least one
-                    // added item. Rows that are not a PluVM are skipped.
+                    // Assumes the routed event is a SelectionChangedEventArgs; with no added item
+                    // nothing is copied. Rows that are not a PluVM are skipped.
+                    if ( ( (SelectionChangedEventArgs)(object)pE ).AddedItems.Count == 0 )
+                    {
+                        return;
+                    }
+
                     var lComboboxDepartment = ( (SelectionChangedEventArgs)(object)pE ).AddedItems[0]
                                                             as
                                                             DepartmentVM;

@@ -52,9 +52,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                         {
                             // The cast holds because this handler is wired to SelectionChanged.
                             // Unlike the other cases, the value is the newly chosen item rather
-                            // than the DataContext. If no item was added, AddedItems[0] throws,
-                            // and nothing here catches it. A chosen item that is not a
-                            // DepartmentVM writes null to every selected row.
+                            // than the DataContext. If no item was added, nothing is copied. A
+                            // chosen item that is not a DepartmentVM writes null to every selected
+                            // row.
+                            if (((SelectionChangedEventArgs)pE).AddedItems.Count == 0)
+                                break;
                             var dep = ((SelectionChangedEventArgs)pE).AddedItems[0] as DepartmentVM;
 
                             // Rows that are not PluVM are skipped, so the other rows are still

@@ -52,6 +52,11 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.ECR120
                 {
                     // The department comes from the event's added items, whereas the enum columns
                     // read the new value from the combo box's DataContext.
+                    if (((SelectionChangedEventArgs) pE).AddedItems.Count == 0)
+                    {
+                        return;
+                    }
+
                     DepartmentVM lSelectedItem = ((SelectionChangedEventArgs) pE).AddedItems[0] as DepartmentVM;
 
                     // The row that was edited is also in SelectedItems and is simply set to the
