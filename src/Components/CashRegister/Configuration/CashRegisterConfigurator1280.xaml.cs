@@ -13,18 +13,20 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
         }
 
         /// <summary>
-        /// Cancelling the dialog yields an empty string, which clears the text box.
+        /// Cancelling the dialog yields an empty string, which leaves the text box unchanged.
         /// </summary>
         private void SelectImageClick(object pSender, RoutedEventArgs pE)
         {
             string path = ShowImageSelection();
-            ImagePathTextBox.Text = path;
+            if (!String.IsNullOrEmpty(path))
+                ImagePathTextBox.Text = path;
         }
 
         private void SelectFooterClicked(object pSender, RoutedEventArgs pE)
         {
             string path = ShowImageSelection();
-            FooterImagePathTextBox.Text = path;
+            if (!String.IsNullOrEmpty(path))
+                FooterImagePathTextBox.Text = path;
         }
 
         /// <summary>

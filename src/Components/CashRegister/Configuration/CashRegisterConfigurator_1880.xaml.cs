@@ -23,18 +23,20 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
             var lAktuellerOrdner = System.Environment.CurrentDirectory;
             var lDateiPfad = ShowImageSelection();
             System.Environment.CurrentDirectory = lAktuellerOrdner;
-            ImagePathTextBox.Text = lDateiPfad;
+            if (!string.IsNullOrEmpty(lDateiPfad))
+                ImagePathTextBox.Text = lDateiPfad;
         }
 
         private void SelectFooterClicked(object pSender, RoutedEventArgs pE)
         {
             var lDateiPfad = ShowImageSelection();
-            FooterImagePathTextBox.Text = lDateiPfad;
+            if (!string.IsNullOrEmpty(lDateiPfad))
+                FooterImagePathTextBox.Text = lDateiPfad;
         }
 
         /// <summary>
         /// Lets the user pick a .bmp file. Returns its full path, or an empty string when the
-        /// dialog is cancelled, so the caller's text box is cleared in that case.
+        /// dialog is cancelled; the caller then leaves its text box unchanged.
         /// </summary>
         private static string ShowImageSelection()
         {

@@ -31,8 +31,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
 			string lNewFilePath = ShowImageSelection();
 			Environment.CurrentDirectory = lOldWorkingDir;
 
-			// A cancelled dialog yields an empty string, which clears the box.
-			ImagePathTextBox.Text = lNewFilePath;
+			// A cancelled dialog yields an empty string, which leaves the box unchanged.
+			if (!String.IsNullOrEmpty(lNewFilePath))
+				ImagePathTextBox.Text = lNewFilePath;
 		}
 
 
