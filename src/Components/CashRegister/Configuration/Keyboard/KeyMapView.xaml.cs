@@ -30,14 +30,16 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
         }
 
         /// <summary>
-        /// Rebuilds every key cell of the layout grid. Children are cleared, but row and column
-        /// definitions are kept, so they only ever grow across redraws. At most one row and one
+        /// Rebuilds every key cell of the layout grid. Children and row and column definitions
+        /// are cleared, so the grid is rebuilt for the current key map. At most one row and one
         /// column are added per key, so keys must come in an order where CoordX and CoordY exceed
         /// the current counts by no more than one. Coordinates are 1-based.
         /// </summary>
         private void Draw(double pElementWidth, double pElementHeight, KeyMapVM pMap)
         {
             LayoutTable.Children.Clear();
+            LayoutTable.RowDefinitions.Clear();
+            LayoutTable.ColumnDefinitions.Clear();
 
             foreach (KeyboardKeyVM tKeyboardKeyVM in pMap.Items)
             {
@@ -343,6 +345,13 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
 
                 tButtonWidth -= 5;
                 tButtonHeight -= 5;
+
+                // Fewer keys than rows or columns give a zero divisor, so the 70 minimum applies.
+                if (double.IsInfinity(tButtonWidth) || double.IsNaN(tButtonWidth) || double.IsInfinity(tButtonHeight) || double.IsNaN(tButtonHeight))
+                {
+                    tButtonWidth = 0;
+                    tButtonHeight = 0;
+                }
 
             }
             catch (Exception)
