@@ -183,6 +183,19 @@ namespace MDMS.Tests
         }
 
         [Fact]
+        public void OnlyNormalClerksHaveEditableRights()
+        {
+            CashregisterConfiguration configuration = Stored(ECRModel.CashRegister_ECR220);
+            configuration.ClerkConfiguration.Clerks.Add(new ClerkDTO { Name = "Chef", Pin = "1", ClerkType2 = ClerkType2.SUPERVISOR });
+            ClerkVM chef = new CashregisterConfigurationVM(configuration, null).ClerkConfiguration.Clerks.Items[0];
+
+            Assert.Equal(ClerkType2.SUPERVISOR, chef.ClerkType2.GetEnum());
+            Assert.False(chef.Void.IsEnabled);
+            chef.ClerkType2.SelectValue(ClerkType2.CLERK);
+            Assert.True(chef.Void.IsEnabled);
+        }
+
+        [Fact]
         public void PinWidthFollowsTheModel()
         {
             foreach (var expected in new[] { (ECRModel.CashRegister_ECR220, 4), (ECRModel.Silver31, 3) })

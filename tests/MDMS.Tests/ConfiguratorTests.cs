@@ -205,6 +205,12 @@ namespace MDMS.Tests
         public void TemplatesAreSavedImportedAndExported()
         {
             CashRegisterVM lRegister = Register("A1", ECRModel.CashRegister_ECR220);
+            string lTarget = Path.Combine(mRoot, "export");
+            bool lLoading = false;
+            DataFacade.Instance.DataLoadingChanged += (pSender, pArgs) => lLoading = pArgs.IsDataLoading;
+            Assert.Throws<FileNotFoundException>(() => DataFacade.Instance.ExportConfigurationTemplate(lTarget, "Vorlage.json"));
+            Assert.False(lLoading);
+
             Store(lRegister, 2024);
             CashregisterConfigurationVM lSelected = LoadRefresh(ConfigurationSource.Local, 20, lRegister).SelectedItem;
             lSelected.ClerkConfiguration.Clerks.Items[0].Name = "Clara";
@@ -218,7 +224,6 @@ namespace MDMS.Tests
             Assert.Equal("Dora", Template().ClerkConfiguration.Clerks[0].Name);
             Assert.True(Template().CreationDate > new DateTime(2020, 1, 1));
 
-            string lTarget = Path.Combine(mRoot, "export");
             DataFacade.Instance.ExportConfigurationTemplate(lTarget, "Vorlage.json");
             Assert.Equal(File.ReadAllText(TemplateService.CustomTemplateFile), File.ReadAllText(Path.Combine(lTarget, "Vorlage.json")));
         }

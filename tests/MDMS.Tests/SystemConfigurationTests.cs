@@ -39,7 +39,9 @@ namespace MDMS.Tests
         [Fact]
         public void TopLevelSwitchesReachTheDto()
         {
-            CashregisterConfigurationVM container = Container(new CashregisterConfiguration());
+            CashregisterConfiguration configuration = new CashregisterConfiguration();
+            configuration.SystemConfiguration.EqualPaymentMessages.Add("DANKE");
+            CashregisterConfigurationVM container = Container(configuration);
             ECRSystemConfigurationVM system = container.SystemConfiguration;
 
             system.JournalActivity.SelectValue(JournalActivity.Dynamic);
@@ -58,6 +60,7 @@ namespace MDMS.Tests
             Assert.Equal(PowerSaveMode.ThirtyMinutes, dto.PowerSaveMode);
             Assert.Equal(ActiveInactive.Inactive, dto.DatePrintActivity);
             Assert.Equal(ActiveInactive.Inactive, dto.TimePrintActivity);
+            Assert.Equal(new[] { "DANKE" }, dto.EqualPaymentMessages);
             Assert.Equal(ActiveInactive.Inactive, dto.QRCodePrint);
             Assert.Equal(ActiveInactive.Inactive, dto.TotalTaxAmountPrintActivity);
         }
