@@ -9,7 +9,6 @@ namespace MDMS_Common.AppConfigurations
         public const string Version = "Version";
         /// <summary>Release stage: Alpha, Beta or Release.</summary>
         public const string ReleaseStadium = "ReleaseStadium";
-        /// <summary>Product variant / edition, e.g. Professional.</summary>
         /// <summary>The data folder holding the local store.</summary>
         public const string DataDirectory = "DataDirectory";
         /// <summary>Folder for temporary files; empty means "Temp" below the data folder.</summary>
