@@ -88,18 +88,18 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
                 return;
             }
 
-            CashregisterConfiguration clk = Configs.SelectedItem.ToDataTransferObject();
-            if (clk == null)
+            CashregisterConfiguration configuration = Configs.SelectedItem.ToDataTransferObject();
+            if (configuration == null)
             {
                 return;
             }
 
-            clk.IncomingOutgoing = FileTransferDirection.BothWays;
-            clk.ECRCommunicationMedium = ECRCommunicationMedium.NOT_SET;
+            configuration.IncomingOutgoing = FileTransferDirection.BothWays;
+            configuration.ECRCommunicationMedium = ECRCommunicationMedium.NOT_SET;
 
-            clk.BelongsToCashregister = crm.ToDataTransferObject();
+            configuration.BelongsToCashregister = crm.ToDataTransferObject();
 
-            ServiceFactory.Instance.LocalConfigurationService.StoreConfiguration(clk);
+            ServiceFactory.Instance.LocalConfigurationService.StoreConfiguration(configuration);
 
             // Reloads with reselection so the list reflects the new entry for the current
             // register.
@@ -139,7 +139,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             // Nothing is opened when the export returns no result or no file.
             if(result != null && result.OutputFile != null)
             {
-                var proc = Process.Start(new ProcessStartInfo(result.OutputFile.FullName) { UseShellExecute = true });
+                Process.Start(new ProcessStartInfo(result.OutputFile.FullName) { UseShellExecute = true });
             }
         }
 

@@ -484,11 +484,11 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             throw new Exception("No SD-Card with ECR-Data found");
         }
 
-        private bool CheckECRData(string pS)
+        private bool CheckECRData(string pDrive)
         {
             // DriveInfo.Name already ends in a backslash, for example "E:\", which gives
             // "E:\\INITFILE.INI". Windows path handling accepts the doubled separator.
-            if (File.Exists(pS+@"\INITFILE.INI"))
+            if (File.Exists(pDrive+@"\INITFILE.INI"))
             {
                 return true;
             }

@@ -88,8 +88,8 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.DataLoader.CashregisterJour
             }
 
             // A result of another type casts to null, which yields an empty list view model.
-            var resultChel = pE.Result as MDMS_Common.DTO.Dataloader.CashregisterData.Result.CashregisterDataResultList;
-            ResultList = new CashregisterDataResultListVM(resultChel);
+            var resultList = pE.Result as MDMS_Common.DTO.Dataloader.CashregisterData.Result.CashregisterDataResultList;
+            ResultList = new CashregisterDataResultListVM(resultList);
 
             if (Status != null)
             {

@@ -21,14 +21,14 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.Support.Mail.FeedbackInfo
         /// </summary>
         private void FeedBacktypeChanged(object pSender, SelectionChangedEventArgs pE)
         {
-            MailSupportVM list = DataContext as MailSupportVM;
+            MailSupportVM mailSupport = DataContext as MailSupportVM;
 
-            if (list == null)
+            if (mailSupport == null)
             {
                 return;
             }
 
-            if (list.FeedbackInformation.FeedbackTypeEnum.GetEnum() != SoftwareSwitches.FeedbackType.RequestJournalReload)
+            if (mailSupport.FeedbackInformation.FeedbackTypeEnum.GetEnum() != SoftwareSwitches.FeedbackType.RequestJournalReload)
             {
                 ECRSelectorRow.Height = new GridLength(0);
             }
