@@ -32,7 +32,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterEditor
             try
             {
                 {
-                    ((object)SelectedCashregister.Model).ToString();
+                    SelectedCashregister.Model.ToString();
                 }
             }
             catch (Exception)

@@ -30,8 +30,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.Document
 				// selected it returns null and tries again on the next read.
 				if (mDocuments == null && SelectedCashregister != null)
 				{
-				    var docs = SelectedCashregister.GetDocuments();
-				    mDocuments = new ECRDocumentListVM(docs);
+				    mDocuments = new ECRDocumentListVM(SelectedCashregister.GetDocuments());
 				}
 				return mDocuments;
 			}

@@ -143,8 +143,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer
             {
                 return;
             }
-            StandardJournalVM standardJournal = pE.Result as StandardJournalVM;
-            SelectedCashregister.Journal = standardJournal;
+            SelectedCashregister.Journal = pE.Result as StandardJournalVM;
             Exporter = new ExporterVM(SelectedCashregister);
 
             // The month list is built only on the first load after a register change. Later loads
@@ -198,8 +197,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.JournalViewer
             var cashregister = SelectedCashregister.Model;
 
             // The order must match the indexes read in JournalLoaderDoWork.
-            var parameter = new List<object> { cashregister, dateFilter };
-            return parameter;
+            return new List<object> { cashregister, dateFilter };
         }
 
         public void LoadJournal()

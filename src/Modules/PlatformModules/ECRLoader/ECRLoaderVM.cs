@@ -63,8 +63,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader
 			string noEcrMessage = LanguageManager.LanguageManager.GetValueByName("ECRLoader_NoECRMessage");
 			// With no registers the localized notice shows; an empty string clears it once one
 			// exists.
-			string newMessage = (AvailableRegister.Count < 1) ? noEcrMessage : string.Empty;
-			Message = newMessage;
+			Message = (AvailableRegister.Count < 1) ? noEcrMessage : string.Empty;
 		}
 
 		private void AvailableCashregisterChanged(object pSender, NotifyCollectionChangedEventArgs pE)

@@ -174,8 +174,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             // configuration view model with one built from the chosen history entry.
             ECRConfigurationDTO selectedConfig = ConfigurationManager.CurrentECR.ConfigurationHistory.SelectedConfiguration;
 
-            var configVM = new ECRConfigurationVM(selectedConfig);
-            Owner.SelectedCashregister.Configuration = configVM;
+            Owner.SelectedCashregister.Configuration = new ECRConfigurationVM(selectedConfig);
         }
 
         private bool LoadConfigCommandCanExecute(object pObj)
@@ -389,8 +388,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.CashRegisterConfigurato
             }
             catch (Exception e)
             {
-                var exception = new Exception("unable to get arguments", e);
-                Log.Error(exception);
+                Log.Error(new Exception("unable to get arguments", e));
                 return;
             }
 

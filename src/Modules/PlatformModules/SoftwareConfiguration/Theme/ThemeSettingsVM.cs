@@ -29,8 +29,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareConfiguration.Theme
                 if(mThemeList == null)
                 {
                     // Themes load on the first read and are then cached.
-                    var themelist = MDMS_Core.Service.ServiceFactory.Instance.SoftwareConfigurationService.GetThemes();
-                    mThemeList = new ThemeListVM(themelist);
+                    mThemeList = new ThemeListVM(MDMS_Core.Service.ServiceFactory.Instance.SoftwareConfigurationService.GetThemes());
                     // The store handler is attached only here, so a list assigned through the
                     // setter never triggers a store.
                     mThemeList.SelectedItemChanged += ThemeChangedHandler;

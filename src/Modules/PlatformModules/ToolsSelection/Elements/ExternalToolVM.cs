@@ -207,8 +207,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ToolsSelection.Elements
 
         private bool StartCommandCanExecute(object pObj)
         {
-            var fileExists = File.Exists(ExecuteablePath);
-            return fileExists;
+            return File.Exists(ExecuteablePath);
         }
 
         public ExternalToolDTO Model { get; set; }

@@ -95,12 +95,10 @@ private string mEMailAdress;
 
         private bool IsMailAddress(string pEMail)
         {
-            string email = pEMail;
-
             Regex rEMail =
                 new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
 
-            if (rEMail.Match(email).Success)
+            if (rEMail.Match(pEMail).Success)
             {
                 return true;
             }

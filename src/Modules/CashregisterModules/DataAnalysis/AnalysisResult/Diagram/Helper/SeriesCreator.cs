@@ -155,7 +155,7 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.DataAnalysis.AnalysisRe
                     {
                         Caption = Measure.GetType().Name,
                         Key = Measure.GetType().Name,
-                        Value = (decimal)ConvertHelper.StringToDecimal(Measure.Value.ToString())
+                        Value = ConvertHelper.StringToDecimal(Measure.Value.ToString())
                     }, pReport, pSeries);
                 }
             }

@@ -14,8 +14,6 @@ using MDMS_Common.DTO.Dataloader;
 
 namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elements.ModelSpecifier
 {
-    using ABaseVM = GUI_Common_Journal.Common.ABaseVM;
-
     /// <summary>
     /// Wizard step that narrows the model list to what the loaded data allows, and locks the
     /// choices the data already fixes.
@@ -81,7 +79,7 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elem
                     if (lModelDTO.AsEnum != ECRModel.NOT_SPECIFIED)
                     {
                         AllModels.SelectModel(pResult.IncomingRegister.Model.AsEnum); 
-                        ((ABaseVM)AllModels).IsEnabled = false;
+                        AllModels.IsEnabled = false;
                         AllModels.RemoveAllOtherModels(lModelDTO.AsEnum);
                         ECRModelVM lModel = AllModels.SelectedItem;
                         if (lModel != null)
@@ -89,12 +87,12 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elem
                             if (lModelDTO.FirmwareSpecified())
                             {
                                 lModel.AvailableFirmware.SelectItem(lModelDTO.SoftwareVersionNumber);
-                                ((ABaseVM)lModel.AvailableFirmware).IsEnabled = false;
+                                lModel.AvailableFirmware.IsEnabled = false;
                             }
                             if (lModelDTO.KeyboardTypeSpecified())
                             {
                                 lModel.AvailableKeyboardTypes.SelectItem(lModelDTO.KeyboardType);
-                                ((ABaseVM)lModel.AvailableKeyboardTypes).IsEnabled = false;
+                                lModel.AvailableKeyboardTypes.IsEnabled = false;
                             }
                         }
                     }
