@@ -39,7 +39,7 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Clerk
             // These placeholders stand in when the source is another control, so the Name checks
             // below need no null tests. An unnamed control leaves name empty and ends the handler.
             var selectedBox = new ComboBox();
-            var selectedBox2 = new CheckBox();
+            var selectedCheckBox = new CheckBox();
 
             if (pE.OriginalSource is ComboBox)
             {
@@ -47,7 +47,7 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Clerk
             }
             else if (pE.OriginalSource is CheckBox)
             {
-                selectedBox2 = (CheckBox) pE.OriginalSource;
+                selectedCheckBox = (CheckBox) pE.OriginalSource;
             }
 
             // Values are copied only when more than one row is selected. A single selected row
@@ -59,9 +59,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Clerk
                 {
                     name = selectedBox.Name;
                 }
-                else if (!string.IsNullOrWhiteSpace(selectedBox2.Name))
+                else if (!string.IsNullOrWhiteSpace(selectedCheckBox.Name))
                 {
-                    name = selectedBox2.Name;
+                    name = selectedCheckBox.Name;
                 }
 
                 if (string.IsNullOrEmpty(name))

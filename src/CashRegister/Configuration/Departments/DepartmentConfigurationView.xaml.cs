@@ -86,14 +86,14 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                         // the event.
                         foreach (object tRowData in DepartmentGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
                             // A row that is not a DepartmentVM ends the whole copy, and rows
                             // already visited keep the new value.
-                            if (tDepartmentListLongVM == null)
+                            if (tDepartment == null)
                                 return;
 
-                            tDepartmentListLongVM.DepartmentGroups.SelectedItem = tDepartmentGroupVM;
+                            tDepartment.DepartmentGroups.SelectedItem = tDepartmentGroupVM;
                         }
                         break;
 
@@ -109,12 +109,12 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         foreach (object tRowData in DepartmentGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM == null)
+                            if (tDepartment == null)
                                 return;
 
-                            tDepartmentListLongVM.ColorSelection.SelectColor(tComboBoxSelectedColor);
+                            tDepartment.ColorSelection.SelectColor(tComboBoxSelectedColor);
                         }
                         break;
 
@@ -142,11 +142,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                         // DepartmentVM are skipped.
                         foreach (object tRowData in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartment != null)
                             {
-                                tDepartmentListLongVM.Taxrate.SelectValue(tTaxRate);
+                                tDepartment.Taxrate.SelectValue(tTaxRate);
                             }
                         }
 
@@ -173,11 +173,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         foreach (object tRowData in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartment != null)
                             {
-                                tDepartmentListLongVM.TakeOutTaxrate.SelectValue(tTaxType);
+                                tDepartment.TakeOutTaxrate.SelectValue(tTaxType);
                             }
                         }
 
@@ -202,11 +202,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         foreach (object tRowData in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartment != null)
                             {
-                                tDepartmentListLongVM.Hash.SelectValue(tHashValue);
+                                tDepartment.Hash.SelectValue(tHashValue);
                             }
                         }
                         break;
@@ -231,11 +231,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         foreach (object tRowData in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartment != null)
                             {
-                                tDepartmentListLongVM.PositiveNegativeEnum.SelectValue(tPositiveNegative);
+                                tDepartment.PositiveNegativeEnum.SelectValue(tPositiveNegative);
                             }
                         }
 
@@ -260,11 +260,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         foreach (object tRowData in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartment != null)
                             {
-                                tDepartmentListLongVM.NormalSingleEnum.SelectValue(tNormalSingle);
+                                tDepartment.NormalSingleEnum.SelectValue(tNormalSingle);
                             }
                         }
 
@@ -289,11 +289,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         foreach (object tRowData in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartment != null)
                             {
-                                tDepartmentListLongVM.Halo.SelectValue(tHalo);
+                                tDepartment.Halo.SelectValue(tHalo);
                             }
                         }
                         break;
@@ -319,11 +319,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         foreach (object tRowData in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartmentListLongVM = tRowData as DepartmentVM;
+                            DepartmentVM tDepartment = tRowData as DepartmentVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartment != null)
                             {
-                                tDepartmentListLongVM.Lalo.SelectValue(tLalo);
+                                tDepartment.Lalo.SelectValue(tLalo);
                             }
                         }
                         break;
@@ -349,11 +349,11 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                         // DepartmentGroupVM rows, not to departments.
                         foreach (object tRowData in DepartmentGroupGrid.SelectedItems)
                         {
-                            DepartmentGroupVM tDepartmentListLongVM = tRowData as DepartmentGroupVM;
+                            DepartmentGroupVM tDepartmentGroup = tRowData as DepartmentGroupVM;
 
-                            if (tDepartmentListLongVM != null)
+                            if (tDepartmentGroup != null)
                             {
-                                tDepartmentListLongVM.OutputLocation.SelectValue(tOutputLocation);
+                                tDepartmentGroup.OutputLocation.SelectValue(tOutputLocation);
                             }
                         }
                         break;

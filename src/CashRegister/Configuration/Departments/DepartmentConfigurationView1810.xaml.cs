@@ -70,9 +70,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                 if ("BelongsToDepartment" == tControlName)
                 {
                     DepartmentGroupVM tSelectedValue = tComboBox.SelectedValue as DepartmentGroupVM;
-                    foreach (var tControle in DepartmentGrid.SelectedItems)
+                    foreach (var tRow in DepartmentGrid.SelectedItems)
                     {
-                        DepartmentVM tDepartment = tControle as DepartmentVM;
+                        DepartmentVM tDepartment = tRow as DepartmentVM;
                         // A row that isn't a DepartmentVM ends the copy, and selected rows after
                         // it keep their old value.
                         if (null == tDepartment)
@@ -91,9 +91,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                     }
                     // SelectedValue must be a SolidColorBrush or null here; any other type throws.
                     SolidColorBrush tSelectedValue = (SolidColorBrush)tComboBox.SelectedValue;
-                    foreach (var tControle in DepartmentGrid.SelectedItems)
+                    foreach (var tRow in DepartmentGrid.SelectedItems)
                     {
-                        DepartmentVM tDepartment = tControle as DepartmentVM;
+                        DepartmentVM tDepartment = tRow as DepartmentVM;
                         if (null == tDepartment)
                         {
                             return;
@@ -127,9 +127,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         // Copies into the grid that raised the event. Rows that aren't
                         // DepartmentVM are skipped rather than ending the loop.
-                        foreach (var tControle in tDataGrid.SelectedItems)
+                        foreach (var tRow in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartment = tControle as DepartmentVM;
+                            DepartmentVM tDepartment = tRow as DepartmentVM;
                             if (null != tDepartment)
                             {
                                 tDepartment.Taxrate.SelectValue(tSelectedEnum);
@@ -153,9 +153,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                             return;
                         }
 
-                        foreach (var tControle in tDataGrid.SelectedItems)
+                        foreach (var tRow in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartment = tControle as DepartmentVM;
+                            DepartmentVM tDepartment = tRow as DepartmentVM;
                             if (null != tDepartment)
                             {
                                 tDepartment.TakeOutTaxrate.SelectValue(tSelectedEnum);
@@ -179,9 +179,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                             return;
                         }
 
-                        foreach (var tControle in tDataGrid.SelectedItems)
+                        foreach (var tRow in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartment = tControle as DepartmentVM;
+                            DepartmentVM tDepartment = tRow as DepartmentVM;
                             if (null != tDepartment)
                             {
                                 // The sales-neutral choice is stored in Hash.
@@ -206,9 +206,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                             return;
                         }
 
-                        foreach (var tControle in tDataGrid.SelectedItems)
+                        foreach (var tRow in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartment = tControle as DepartmentVM;
+                            DepartmentVM tDepartment = tRow as DepartmentVM;
                             if (null != tDepartment)
                             {
                                 tDepartment.PositiveNegativeEnum.SelectValue(tSelectedEnum);
@@ -232,9 +232,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                             return;
                         }
 
-                        foreach (var tControle in tDataGrid.SelectedItems)
+                        foreach (var tRow in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartment = tControle as DepartmentVM;
+                            DepartmentVM tDepartment = tRow as DepartmentVM;
                             if (null != tDepartment)
                             {
                                 tDepartment.NormalSingleEnum.SelectValue(tSelectedEnum);
@@ -258,9 +258,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                             return;
                         }
 
-                        foreach (var tControle in tDataGrid.SelectedItems)
+                        foreach (var tRow in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartment = tControle as DepartmentVM;
+                            DepartmentVM tDepartment = tRow as DepartmentVM;
                             if (null != tDepartment)
                             {
                                 tDepartment.Halo.SelectValue(tSelectedEnum);
@@ -285,9 +285,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                             return;
                         }
 
-                        foreach (var tControle in tDataGrid.SelectedItems)
+                        foreach (var tRow in tDataGrid.SelectedItems)
                         {
-                            DepartmentVM tDepartment = tControle as DepartmentVM;
+                            DepartmentVM tDepartment = tRow as DepartmentVM;
                             if (null != tDepartment)
                             {
                                 tDepartment.Lalo.SelectValue(tSelectedEnum);
@@ -313,9 +313,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
 
                         // Output location is set on groups, so it always goes to the rows selected
                         // in DepartmentGroupGrid, whichever grid raised the event.
-                        foreach (var tControle in DepartmentGroupGrid.SelectedItems)
+                        foreach (var tRow in DepartmentGroupGrid.SelectedItems)
                         {
-                            DepartmentGroupVM tDepartmentGroup = tControle as DepartmentGroupVM;
+                            DepartmentGroupVM tDepartmentGroup = tRow as DepartmentGroupVM;
                             if (null != tDepartmentGroup)
                             {
                                 tDepartmentGroup.OutputLocation1280.SelectValue(tSelectedEnum);

@@ -37,7 +37,7 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
             // These placeholders stand in when the source is another control, so the Name checks
             // below need no null tests. An empty name ends the handler.
             var selectedBox = new ComboBox();
-            var selectedBox2 = new CheckBox();
+            var selectedCheckBox = new CheckBox();
 
             if (pE.OriginalSource is ComboBox)
             {
@@ -45,7 +45,7 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
             }
             else if (pE.OriginalSource is CheckBox)
             {
-                selectedBox2 = (CheckBox) pE.OriginalSource;
+                selectedCheckBox = (CheckBox) pE.OriginalSource;
             }
 
             // Values are copied only when more than one row is selected. A single selected row
@@ -57,9 +57,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                 {
                     name = selectedBox.Name;
                 }
-                else if (!string.IsNullOrWhiteSpace(selectedBox2.Name))
+                else if (!string.IsNullOrWhiteSpace(selectedCheckBox.Name))
                 {
-                    name = selectedBox2.Name;
+                    name = selectedCheckBox.Name;
                 }
 
                 if (string.IsNullOrEmpty(name))
@@ -91,9 +91,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Departments
                         break;
 
                     case "ColorSelectionComboBox":
-                        // When the source is a ComboBox, selectedBox2 is still the placeholder.
+                        // When the source is a ComboBox, selectedCheckBox is still the placeholder.
                         // Its IsChecked is false, not null, so this branch runs.
-                        if (selectedBox2.IsChecked != null)
+                        if (selectedCheckBox.IsChecked != null)
                         {
                             // This direct cast throws if SelectedValue is any other type. A null
                             // value passes through and is handed to SelectColor.

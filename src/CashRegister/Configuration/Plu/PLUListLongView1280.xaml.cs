@@ -49,10 +49,9 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
             // nothing is copied.
             if (PluGrid.SelectedItems.Count > 1)
             {
-                var comboBoxname = comboBox.Name;
                 // The case labels must match the combo box Name exactly. An unnamed combo box, or
                 // any other name, falls through and no row is changed.
-                switch (comboBoxname)
+                switch (comboBox.Name)
                 {
                     case "ComboBoxDepartment":
                         {

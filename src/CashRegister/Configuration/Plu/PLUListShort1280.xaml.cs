@@ -37,9 +37,8 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
             // two rows.
             if (PluGrid.SelectedItems.Count > 1)
             {
-                var comboBoxname = comboBox.Name;
                 // Matching is by exact combo box Name.
-                switch (comboBoxname)
+                switch (comboBox.Name)
                 {
                     case "ComboBoxDepartment":
                         {

@@ -144,12 +144,12 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                     // Assumes the routed event is a SelectionChangedEventArgs; with no added item
                     // nothing is copied. The department comes from the event itself, while the other
                     // branches read the DataContext of the control.
-                    if ( ( (SelectionChangedEventArgs)(object)pE ).AddedItems.Count == 0 )
+                    if ( ( (SelectionChangedEventArgs)pE ).AddedItems.Count == 0 )
                     {
                         return;
                     }
 
-                    var lComboboxDepartment = ( (SelectionChangedEventArgs)(object)pE ).AddedItems[0]
+                    var lComboboxDepartment = ( (SelectionChangedEventArgs)pE ).AddedItems[0]
                                                             as
                                                             DepartmentVM;
                     foreach ( var lSelectedItem in lDataGrid.SelectedItems )
@@ -503,18 +503,18 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                     // Number selectors carry a NumberSelectionVM instead of an EnumVM. Their int
                     // SelectedNumber is copied through SelectNumber, and null or failure is
                     // handled the same way as in the enum branches.
-                    NumberSelectionVM lSelectedEnum;
+                    NumberSelectionVM lNumberSelection;
                     int lSelectedCount;
                     try
                     {
-                        lSelectedEnum  = ( (FrameworkElement)pE.OriginalSource ).DataContext as
+                        lNumberSelection  = ( (FrameworkElement)pE.OriginalSource ).DataContext as
                                                 NumberSelectionVM;
-                        if ( lSelectedEnum == null )
+                        if ( lNumberSelection == null )
                         {
                             return;
                         }
 
-                        lSelectedCount = lSelectedEnum.SelectedNumber;
+                        lSelectedCount = lNumberSelection.SelectedNumber;
                     }
                     catch ( Exception )
                     {
@@ -532,18 +532,18 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                 }
                 else if ( lControlName == "ComboBoxCookingMessage1" )
                 {
-                    NumberSelectionVM lSelectedEnum;
+                    NumberSelectionVM lNumberSelection;
                     int lSelectedCount;
                     try
                     {
-                        lSelectedEnum = ( (FrameworkElement)pE.OriginalSource ).DataContext as
+                        lNumberSelection = ( (FrameworkElement)pE.OriginalSource ).DataContext as
                                                         NumberSelectionVM;
-                        if ( lSelectedEnum == null )
+                        if ( lNumberSelection == null )
                         {
                             return;
                         }
 
-                        lSelectedCount = lSelectedEnum.SelectedNumber;
+                        lSelectedCount = lNumberSelection.SelectedNumber;
                     }
                     catch ( Exception )
                     {
@@ -563,18 +563,18 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                 }
                 else if ( lControlName == "ComboBoxCookingMessage2" )
                 {
-                    NumberSelectionVM lSelectedEnum;
+                    NumberSelectionVM lNumberSelection;
                     int lSelectedCount;
                     try
                     {
-                        lSelectedEnum = ( (FrameworkElement)pE.OriginalSource ).DataContext as
+                        lNumberSelection = ( (FrameworkElement)pE.OriginalSource ).DataContext as
                                                         NumberSelectionVM;
-                        if ( lSelectedEnum == null )
+                        if ( lNumberSelection == null )
                         {
                             return;
                         }
 
-                        lSelectedCount = lSelectedEnum.SelectedNumber;
+                        lSelectedCount = lNumberSelection.SelectedNumber;
                     }
                     catch ( Exception )
                     {

@@ -61,12 +61,12 @@ namespace MDMS_GUI.ViewModel.CashRegister.Configuration.Plu
                 {
                     // Assumes the routed event is a SelectionChangedEventArgs; with no added item
                     // nothing is copied. Rows that are not a PluVM are skipped.
-                    if ( ( (SelectionChangedEventArgs)(object)pE ).AddedItems.Count == 0 )
+                    if ( ( (SelectionChangedEventArgs)pE ).AddedItems.Count == 0 )
                     {
                         return;
                     }
 
-                    var lComboboxDepartment = ( (SelectionChangedEventArgs)(object)pE ).AddedItems[0]
+                    var lComboboxDepartment = ( (SelectionChangedEventArgs)pE ).AddedItems[0]
                                                             as
                                                             DepartmentVM;
                     foreach ( var lSelectedItem in lDataGrid.SelectedItems )
