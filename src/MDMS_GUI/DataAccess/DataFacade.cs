@@ -219,8 +219,7 @@ namespace MDMS_GUI.DataAccess
         public ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM GetAllECRModels()
         {
             var LibEntryListDtos = ServiceFactory.Instance.ManufacturerService.GetAllModel();
-            ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM libEntryListVM = new ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM(LibEntryListDtos);
-            return libEntryListVM;
+            return new ViewModel.Components.CashRegister.Manufacturer.ECRModel.CashregisterModelListVM(LibEntryListDtos);
         }
 
         /// <summary>
@@ -354,8 +353,7 @@ namespace MDMS_GUI.DataAccess
         #region Other
         public List<string> GetAllSerials()
         {
-            List<string> result = ServiceFactory.Instance.LocalCashRegisterService.GetAllSerials();
-            return result;
+            return ServiceFactory.Instance.LocalCashRegisterService.GetAllSerials();
         }
 
         private SoftwareConfigurationVM SoftwareConfigurationCache { get; set; }
@@ -387,9 +385,9 @@ namespace MDMS_GUI.DataAccess
             }
             catch (Exception ex)
             {
-                string language = LanguageManager.LanguageManager.GetValueByName("Configuration_ConfigurationCouldNotBeChanged");
-                MessageBox.Show(language + " " + ex.Message);
-                Log.Error(language, ex);
+                string message = LanguageManager.LanguageManager.GetValueByName("Configuration_ConfigurationCouldNotBeChanged");
+                MessageBox.Show(message + " " + ex.Message);
+                Log.Error(message, ex);
             }
             // This point is reached only after the store failed and the user was told. The cache
             // then holds the unsaved view model, and its model is returned.
@@ -920,9 +918,7 @@ namespace MDMS_GUI.DataAccess
 
         public SoftwareInformationVM GetSoftwareInformation()
         {
-            var ds = ServiceFactory.Instance.SoftwareConfigurationService.GetSoftwareInformation();
-
-            return new SoftwareInformationVM(ds);
+            return new SoftwareInformationVM(ServiceFactory.Instance.SoftwareConfigurationService.GetSoftwareInformation());
         }
         #endregion
     }
