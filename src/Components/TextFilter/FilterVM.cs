@@ -67,9 +67,9 @@ namespace MDMS_GUI.ViewModel.Components.TextFilter
         {
             // Copying to a local keeps the null check and the call on the same delegate if a
             // handler unsubscribes in between.
-            FilterChangedEvent mHandler = FilterChanged;
-            if (mHandler != null)
-                mHandler(this, pPargs);
+            FilterChangedEvent handler = FilterChanged;
+            if (handler != null)
+                handler(this, pPargs);
         }
 
         #endregion
@@ -181,9 +181,9 @@ namespace MDMS_GUI.ViewModel.Components.TextFilter
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         public void OnPropertyChanged(System.ComponentModel.PropertyChangedEventArgs pE)
         {
-            System.ComponentModel.PropertyChangedEventHandler mHandler = PropertyChanged;
-            if (mHandler != null)
-                mHandler(this, pE);
+            System.ComponentModel.PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+                handler(this, pE);
         }
         #endregion
 

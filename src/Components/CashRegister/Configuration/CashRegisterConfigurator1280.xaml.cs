@@ -35,7 +35,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
         /// </summary>
         private static string ShowImageSelection()
         {
-            string currencyDriectory = Environment.CurrentDirectory;
+            string currentDirectory = Environment.CurrentDirectory;
             OpenFileDialog openFileDlg = new OpenFileDialog();
             openFileDlg.FileName = "Image";
             openFileDlg.DefaultExt = ".txt";
@@ -46,7 +46,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration
             {
                 path = openFileDlg.FileName;
             }
-            Environment.CurrentDirectory = currencyDriectory;
+            Environment.CurrentDirectory = currentDirectory;
             return path;
         }
     }

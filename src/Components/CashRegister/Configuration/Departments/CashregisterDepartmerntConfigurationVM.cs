@@ -207,13 +207,13 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
         {
             // A new department gets a placeholder name, Hash set to YES, group 1, and an ID one
             // above the current highest.
-            MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM pItem = new MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM(new Department(), this);
-            pItem.Model.Name = "Neue Warengruppe";
-            pItem.Name = pItem.Model.Name;
-            pItem.Hash.SelectValue(YesNo.Yes);
-            pItem.Model.DepartmentGroupID = 1;
-            pItem.Model.DepartmentID = this.GetFreeID();
-            this.Departments.Add(pItem);
+            MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM newDepartment = new MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Department.DepartmentVM(new Department(), this);
+            newDepartment.Model.Name = "Neue Warengruppe";
+            newDepartment.Name = newDepartment.Model.Name;
+            newDepartment.Hash.SelectValue(YesNo.Yes);
+            newDepartment.Model.DepartmentGroupID = 1;
+            newDepartment.Model.DepartmentID = this.GetFreeID();
+            this.Departments.Add(newDepartment);
             // The count caption is rebuilt so it includes the new department.
             this.SetDepartmentCountCaption();
         }

@@ -321,9 +321,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             // The collection is replaced rather than cleared, so bindings see one ActiveItems
             // change before it is filled.
             ActiveItems = new ObservableCollection<DepartmentVM>();
-            foreach (DepartmentVM leProduct in list)
+            foreach (DepartmentVM department in list)
             {
-                ActiveItems.Add(leProduct);
+                ActiveItems.Add(department);
             }
         }
 

@@ -307,7 +307,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
             return Model;
         }
 
-        private void ExportToPDF()
+        private void ExportToImage()
         {
             double x = View.ActualHeight;
             double y = View.ActualWidth;

@@ -15,24 +15,24 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ValueConverte
 
         public object Convert(object pValue, Type pTargetType, object pArameter, System.Globalization.CultureInfo pCulture)
         {
-            string pValueString = pValue.ToString();
+            string lValueString = pValue.ToString();
 
-            return ConvertHelper.SetDecimalPoint(pValueString, 3);
+            return ConvertHelper.SetDecimalPoint(lValueString, 3);
         }
 
         public object ConvertBack(object pValue, Type pTargetType, object pArameter, System.Globalization.CultureInfo pCulture)
         {
-            string pValueString = pValue.ToString().Trim();
-            int lSeparatorPos = Math.Max(pValueString.LastIndexOf('.'), pValueString.LastIndexOf(','));
-            int lDecimals = lSeparatorPos < 0 ? 0 : pValueString.Length - lSeparatorPos - 1;
-            pValueString = pValueString.Replace("." , "");     // remove tausend separator
+            string lValueString = pValue.ToString().Trim();
+            int lSeparatorPos = Math.Max(lValueString.LastIndexOf('.'), lValueString.LastIndexOf(','));
+            int lDecimals = lSeparatorPos < 0 ? 0 : lValueString.Length - lSeparatorPos - 1;
+            lValueString = lValueString.Replace("." , "");     // remove tausend separator
             // With both marks removed, the decimal point goes too, so "1.234" becomes "1234" and
             // maps back to the whole number 1234.
-            pValueString = pValueString.Replace("," , "");     // remove tausend separator
+            lValueString = lValueString.Replace("," , "");     // remove tausend separator
             if (lDecimals < 3)
-                pValueString += new string('0', 3 - lDecimals);
+                lValueString += new string('0', 3 - lDecimals);
 
-            return (int)ConvertHelper.StringToDecimal(pValueString);
+            return (int)ConvertHelper.StringToDecimal(lValueString);
         }
     } // DecimalPointConverter3Digits
 

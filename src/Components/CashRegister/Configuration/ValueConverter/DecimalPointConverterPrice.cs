@@ -21,24 +21,24 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ValueConverte
         public object Convert(object[] pValues, Type pTargetType, 
                                                     object pArameter, System.Globalization.CultureInfo pCulture)
         {
-            string pValueString;
-            int pDecimalPlaces;
+            string lValueString;
+            int lDecimalPlaces;
 
             // If a value is missing or the places value is not a number, "0" is shown and
             // DecimalPlaces keeps its previous value.
             try
             {
-                pValueString = pValues[0].ToString();
-                pDecimalPlaces = Int32.Parse(pValues[1].ToString());
+                lValueString = pValues[0].ToString();
+                lDecimalPlaces = Int32.Parse(pValues[1].ToString());
             }
             catch (Exception)
             {
                 return "0";
             }
 
-            DecimalPlaces = pDecimalPlaces;
+            DecimalPlaces = lDecimalPlaces;
 
-            return ConvertHelper.SetDecimalPoint(pValueString, pDecimalPlaces);  
+            return ConvertHelper.SetDecimalPoint(lValueString, lDecimalPlaces);  
         }
 
 
@@ -47,22 +47,22 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ValueConverte
         public object[] ConvertBack(object pValue, Type[] pTargetTypes, 
                                                         object pArameter, System.Globalization.CultureInfo pCulture)
         {
-            string pValueString = pValue.ToString();
+            string lValueString = pValue.ToString();
 
 
-            pValueString = Regex.Replace(pValueString, "[^0-9]", ""); //We're only allowing digits
+            lValueString = Regex.Replace(lValueString, "[^0-9]", ""); //We're only allowing digits
 
 
             // Input with no digits, such as "" or "-", is stored as 0.
-            if (string.IsNullOrWhiteSpace(pValueString))   
+            if (string.IsNullOrWhiteSpace(lValueString))   
             {
-                pValueString = "0";
+                lValueString = "0";
             }
 
-            int pConvertedValue = (int)ConvertHelper.StringToDecimal(pValueString);
+            int lConvertedValue = (int)ConvertHelper.StringToDecimal(lValueString);
 
             // The order must match the bindings: value first, places second.
-            return new object [] { pConvertedValue, DecimalPlaces };    
+            return new object [] { lConvertedValue, DecimalPlaces };    
         }
     } // DecimalPointConverterPrice
 }

@@ -11,7 +11,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Manufacturer.ECRModel
     /// </summary>
     public class ECRModelVM : ABaseVM, IConvertableViewModel<ECRModelDTO>
     {
-        private SoftwareVersionNumberListVM mAvailableFirmware1;
+        private SoftwareVersionNumberListVM mAvailableFirmware;
         private KeyboardTypeListVM mAvailableKeyboardTypes;
 
         /// <summary>
@@ -46,19 +46,19 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Manufacturer.ECRModel
         {
             get
             {
-                if (mAvailableFirmware1 == null)
+                if (mAvailableFirmware == null)
                 {
-                    mAvailableFirmware1 = new SoftwareVersionNumberListVM(Model.AvailableFirmware);
+                    mAvailableFirmware = new SoftwareVersionNumberListVM(Model.AvailableFirmware);
                     // Sorting comes before selecting, so the selection is made on the list in its
                     // final order.
-                    mAvailableFirmware1.SortDescending();
-                    mAvailableFirmware1.SelectItem(Model.SoftwareVersionNumber);
+                    mAvailableFirmware.SortDescending();
+                    mAvailableFirmware.SelectItem(Model.SoftwareVersionNumber);
                 }
-                return mAvailableFirmware1;
+                return mAvailableFirmware;
             }
             set
             {
-                mAvailableFirmware1 = value;
+                mAvailableFirmware = value;
                 ThrowPropertyChangedEvent("AvailableFirmware");
             }
         }

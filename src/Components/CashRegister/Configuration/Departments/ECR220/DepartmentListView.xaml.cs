@@ -63,9 +63,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
                     // A value of another type becomes null here, and that null is then set as the
                     // group on every selected row.
                     DepartmentGroupVM tSelectedItem = tBox.SelectedValue as DepartmentGroupVM;
-                    foreach (object ghost in DepartmentGrid.SelectedItems)
+                    foreach (object tRowData in DepartmentGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         // A row that isn't a DepartmentVM ends the whole pass, so rows after it
                         // keep their old value.
                         if (tItem == null)
@@ -83,9 +83,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
                     // The colour box's SelectedValue must be a SolidColorBrush or null; this cast
                     // is not inside a try.
                     SolidColorBrush tSelectedValue = (SolidColorBrush) tBox.SelectedValue;
-                    foreach (object ghost in DepartmentGrid.SelectedItems)
+                    foreach (object tRowData in DepartmentGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem == null)
                             return;
 
@@ -116,9 +116,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
 
                     // Rates are matched by tax classification, so each department's list selects
                     // its entry of that class rather than receiving the clicked object.
-                    foreach (object ghost in tDataGrid.SelectedItems)
+                    foreach (object tRowData in tDataGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem != null && tItem.StandardTaxRate != null)
                             tItem.StandardTaxRate.SelectByClass(tSelectedValue.Model.TaxClassification);
                     }
@@ -145,9 +145,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
 
                     // Same matching by classification as the standard rate, applied to the
                     // alternative rate.
-                    foreach (object ghost in tDataGrid.SelectedItems)
+                    foreach (object tRowData in tDataGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem != null && tItem.AlternativeTaxrate != null)
                             tItem.AlternativeTaxrate.SelectByClass(tSelectedValue.Model.TaxClassification);
                     }
@@ -171,9 +171,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
                         return;
                     }
 
-                    foreach (object ghost in tDataGrid.SelectedItems)
+                    foreach (object tRowData in tDataGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem != null)
                             tItem.Hash.SelectValue(tSelectedValue);
                     }
@@ -195,9 +195,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
                         return;
                     }
 
-                    foreach (object ghost in tDataGrid.SelectedItems)
+                    foreach (object tRowData in tDataGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem != null)
                             tItem.PositiveNegativeEnum.SelectValue(tSelectedValue);
                     }
@@ -219,9 +219,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
                         return;
                     }
 
-                    foreach (object ghost in tDataGrid.SelectedItems)
+                    foreach (object tRowData in tDataGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem != null)
                             tItem.NormalSingleEnum.SelectValue(tSelectedValue);
                     }
@@ -243,9 +243,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
                         return;
                     }
 
-                    foreach (object ghost in tDataGrid.SelectedItems)
+                    foreach (object tRowData in tDataGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem != null)
                             tItem.Halo.SelectValue(tSelectedValue);
                     }
@@ -267,9 +267,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments.E
                         return;
                     }
 
-                    foreach (object ghost in tDataGrid.SelectedItems)
+                    foreach (object tRowData in tDataGrid.SelectedItems)
                     {
-                        DepartmentVM tItem = ghost as DepartmentVM;
+                        DepartmentVM tItem = tRowData as DepartmentVM;
                         if (tItem != null)
                             tItem.Lalo.SelectValue(tSelectedValue);
                     }

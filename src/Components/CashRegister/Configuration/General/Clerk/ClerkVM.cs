@@ -134,11 +134,11 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk
                 if (mClerkType2 == null)
                 {
 
-                    List<String> audioCaptions = new List<string> { "Normal", "Hauptbediener" };
+                    List<String> clerkType2Captions = new List<string> { "Normal", "Hauptbediener" };
                     // The field is assigned before the handler is attached and the first value
                     // selected. The handler's read of ClerkType2 therefore finds this instance
                     // instead of creating a second one.
-                    mClerkType2 = new EnumVM<ECRConfigurationSwitches.ClerkType2>("Bediener-Typ", audioCaptions);
+                    mClerkType2 = new EnumVM<ECRConfigurationSwitches.ClerkType2>("Bediener-Typ", clerkType2Captions);
                     // Attached before SelectValue, so the initial clerk type can already enable or
                     // disable the right switches if selecting raises SelectedValueChanged.
                     mClerkType2.SelectedValueChanged += ClerkTypeChangedHandler;
@@ -477,8 +477,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk
                 {
                     // Captions for ClerkType. This switch is independent of ClerkType2 and does
                     // not enable or disable the rights.
-                    List<String> audioCaptions = new List<string> { "Normal", "Training" };
-                    mClerkTypeEnum = new EnumVM<ECRConfigurationSwitches.ClerkType>("Bedienertyp", audioCaptions);
+                    List<String> clerkTypeCaptions = new List<string> { "Normal", "Training" };
+                    mClerkTypeEnum = new EnumVM<ECRConfigurationSwitches.ClerkType>("Bedienertyp", clerkTypeCaptions);
                     mClerkTypeEnum.SelectValue(Model.ClerkType);
                 }
                 return mClerkTypeEnum;

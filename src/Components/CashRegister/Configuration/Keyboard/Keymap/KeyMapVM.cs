@@ -192,8 +192,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
                 return;
             }
 
-            KeyboardLayoutMetadata pluMeta = this.Owner.GetKeyboardLoayoutMetadata();
-            if (pluMeta == null)
+            KeyboardLayoutMetadata keysMeta = this.Owner.GetKeyboardLoayoutMetadata();
+            if (keysMeta == null)
             {
                 return;
             }
@@ -213,7 +213,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
             }
             // With MaxNumberPluKeys = 20 and 20 keys holding an item, every key stops accepting
             // items.
-            this.SetPluAllowed((this.PluCount < pluMeta.MaxNumberPluKeys));
+            this.SetPluAllowed((this.PluCount < keysMeta.MaxNumberPluKeys));
         }
 
         private void SetDepartmentAllowed(bool pValue)

@@ -30,7 +30,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Pri
         /// <summary>
         /// Three-entry caption list, used only by Receipt.
         /// </summary>
-        private readonly List<string> normalCompressedCaptions2 = new List<string> { "Groß", "Normal", "Klein" };
+        private readonly List<string> normalDoubleHeightCompressedCaptions = new List<string> { "Groß", "Normal", "Klein" };
         private EnumVM<NormalCompressed> mOldBalance;
         private EnumVM<NormalCompressed> mNewBalance;
         private EnumVM<NormalCompressed> mProforma;
@@ -58,7 +58,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Pri
                 if (mReceipt == null)
                 {
                     mReceipt =
-                        new EnumVM<NormalDoubleHeightCompressed>("Allgemeine Schriftgröße", normalCompressedCaptions2,
+                        new EnumVM<NormalDoubleHeightCompressed>("Allgemeine Schriftgröße", normalDoubleHeightCompressedCaptions,
                             "Schriftgröße für alle Bons");
                     // Without a Model the selector keeps whatever selection it starts with.
                     if (Model != null)
