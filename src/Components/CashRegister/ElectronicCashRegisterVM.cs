@@ -92,8 +92,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
             // The history is assigned first because the configuration shown is built from its
             // selected entry.
             ConfigurationHistory = configurationHistoryVM;
-            ECRConfigurationVM configurationVM = DataFacade.Instance.ToVM(ConfigurationHistory.SelectedConfiguration);
-            Configuration = configurationVM;
+            Configuration = DataFacade.Instance.ToVM(ConfigurationHistory.SelectedConfiguration);
 
         }
 
@@ -140,8 +139,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
                 if (mCustomerData == null)
                 {
                     mCustomerData = new CustomerDataVM(this.Model.CustomerData.Current);
-                    string taxId = this.Model.TaxID;
-                    mCustomerData.Model.TaxID = taxId;
+                    mCustomerData.Model.TaxID = this.Model.TaxID;
                 }
                 return mCustomerData;
             }
@@ -326,13 +324,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
         /// </summary>
         public void ExportAsPackage(string pDirectory)
         {
-            ExportParamterDTO exportParameterDTO = new ExportParamterDTO
+            DataFacade.Instance.ExportCashregister(new ExportParamterDTO
                                                        {
                                                            CashRegisterToExport = Model,
                                                            ExportFileFormat = SoftwareSwitches.ExportFileFormat.FullPackage,
                                                            ExportDirectory = pDirectory
-                                                       };
-            DataFacade.Instance.ExportCashregister(exportParameterDTO);
+                                                       });
         }
 
         /// <summary>
@@ -388,8 +385,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
         }
         public bool ConfigurationExists()
         {
-            bool hasConfiguration = DataFacade.Instance.CashRegisterHasConfguration(this);
-            return hasConfiguration;
+            return DataFacade.Instance.CashRegisterHasConfguration(this);
         }
 
         /// <summary>
@@ -427,11 +423,10 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister
         /// </summary>
         public bool JournalLoaded()
         {
-            bool isLoaded = Journal != null
-                            && Journal.Receipts != null
-                            && Journal.Receipts.Items != null
-                            && Journal.Receipts.Items.Count > 0;
-            return isLoaded;
+            return Journal != null
+                   && Journal.Receipts != null
+                   && Journal.Receipts.Items != null
+                   && Journal.Receipts.Items.Count > 0;
         }
 
         public ExternalProgrammingToolDTO GetProgrammingTool()

@@ -74,8 +74,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Clerk
         private void SetDecimalPlaces()
         {
             // DecimalPlaces takes the enum's underlying integer value directly.
-            var value = (int) Owner.Owner.Owner.SystemConfiguration.NumberHandlingSettings.DecimalPointPosition.GetEnum();
-            DecimalPlaces = value;
+            DecimalPlaces = (int)Owner.Owner.Owner.SystemConfiguration.NumberHandlingSettings.DecimalPointPosition.GetEnum();
         }
 
         public ClerkListVM Owner { get; set; }

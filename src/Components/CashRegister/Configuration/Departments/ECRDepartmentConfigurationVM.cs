@@ -334,9 +334,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
                 {
                     // Loaded groups are appended to whatever Groups already holds; only
                     // Departments is cleared first.
-                    var tmpGroup = pConfig.DepartmentGroups[i];
-                    var newVM = new DepartmentGroupVM(tmpGroup, this);
-                    Groups.Add(newVM);
+                    Groups.Add(new DepartmentGroupVM(pConfig.DepartmentGroups[i], this));
                 }
 
             // Add Departments
@@ -344,9 +342,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             if (pConfig.Departments != null)
                 for (int i = 0; i < pConfig.Departments.Count; i++)
                 {
-                    var tmpDepartment = pConfig.Departments[i];
-                    var newVM = new DepartmentVM(tmpDepartment, this);
-                    Departments.Add(newVM);
+                    Departments.Add(new DepartmentVM(pConfig.Departments[i], this));
                 }
 
             // update count values
@@ -373,8 +369,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Departments
             Model.Departments.Clear();
             foreach( var item in Departments.Items )
             {
-                MDMS_Common.DTO.Configuration.DepartmentDTO dept = item.ToDataTransferObject();
-                Model.Departments.Add(dept);
+                Model.Departments.Add(item.ToDataTransferObject());
             }
 
             // Item Groups

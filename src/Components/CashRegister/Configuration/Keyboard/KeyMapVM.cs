@@ -229,7 +229,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
             if (key == null) return;
             // When the key's function code is 31, PLU drops stay allowed regardless of PluCount.
             // Function must be non-null here.
-            if (key.Model.Function.ExternalFunctionCode == 31)
+            if (key.Model.Function.ExternalFunctionCode == (int)MDMS_Common.Enum.Common.FunctionKeyCode.PLU_BY_NUMBER)
             {
                 SetPluAllowed(true);
                 return;

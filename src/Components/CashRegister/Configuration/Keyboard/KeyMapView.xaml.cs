@@ -45,14 +45,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
             {
                 if (LayoutTable.RowDefinitions.Count < tKeyboardKeyVM.Model.CoordY)
                 {
-                    RowDefinition tRowDefinition = new RowDefinition();
-                    LayoutTable.RowDefinitions.Add(tRowDefinition);
+                    LayoutTable.RowDefinitions.Add(new RowDefinition());
                 }
 
                 if (LayoutTable.ColumnDefinitions.Count < tKeyboardKeyVM.Model.CoordX)
                 {
-                    ColumnDefinition tColumnDefinition = new ColumnDefinition();
-                    LayoutTable.ColumnDefinitions.Add(tColumnDefinition);
+                    LayoutTable.ColumnDefinitions.Add(new ColumnDefinition());
                 }
 
                 Border tElementBorder = new Border();
@@ -187,8 +185,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
 
                     TextBlock tNormalText = new TextBlock();
                     tNormalText.Width = pElementWidth;
-                    Binding tNormalCaptionBinding = new Binding("Caption");
-                    tNormalText.SetBinding(TextBlock.TextProperty, tNormalCaptionBinding);
+                    tNormalText.SetBinding(TextBlock.TextProperty, new Binding("Caption"));
                     tNormalText.TextWrapping = TextWrapping.Wrap;
                     tNormalText.VerticalAlignment = VerticalAlignment.Bottom;
                     tNormalText.HorizontalAlignment = HorizontalAlignment.Center;
@@ -304,9 +301,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
         private static Path GetPath(string pPathDescription)
         {
             Path tReturn = new Path();
-            string PathData = pPathDescription;
             var converter = System.ComponentModel.TypeDescriptor.GetConverter(typeof(Geometry));
-            tReturn.Data = (Geometry)converter.ConvertFrom(PathData);
+            tReturn.Data = (Geometry)converter.ConvertFrom(pPathDescription);
             tReturn.Fill = Brushes.Black;
             tReturn.Stroke = new SolidColorBrush(Colors.Black);
             tReturn.StrokeThickness = 3;
@@ -333,8 +329,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
 
                 // Keys per row are Items.Count / Y. For example, 40 items with Y = 5 gives 8, and
                 // a width of 800 gives 100 per key. With X = 8, height 515 / 5 - 3 = 100.
-                tButtonWidth = (double)pE.NewSize.Width / (double)(tKeyMapVM.Items.Count / tKeyMapVM.KeyboardLayoutMetadata.Y);
-                tButtonHeight = (double)pE.NewSize.Height / (double)(tKeyMapVM.Items.Count / tKeyMapVM.KeyboardLayoutMetadata.X) - 3;
+                tButtonWidth = pE.NewSize.Width / (tKeyMapVM.Items.Count / tKeyMapVM.KeyboardLayoutMetadata.Y);
+                tButtonHeight = pE.NewSize.Height / (tKeyMapVM.Items.Count / tKeyMapVM.KeyboardLayoutMetadata.X) - 3;
 
                 // Keys are kept square using the smaller side, and then 5 is taken off each for
                 // spacing. In the example above that gives 95×95.

@@ -485,8 +485,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
                 // stored mColor is returned only when neither applies, so setting Color may not
                 // change what is read.
                 if (IsDepartmentKey) {
-                    SolidColorBrush color = Department.ColorSelection.SelectedItem;
-                    return color;
+                    return Department.ColorSelection.SelectedItem;
                 }
                 if (IsPluKey) {
                     if (SelectedLevel == 1) {

@@ -846,8 +846,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
         public void DragOver(IDropInfo pDropInfo)
         {
             if (pDropInfo == null) { return; }
-                object vDragInfo = pDropInfo.Data;
-                var vDraggedPluVM = vDragInfo as PluVM;
+                var vDraggedPluVM = pDropInfo.Data as PluVM;
 
                 if (vDraggedPluVM == null)
                     return;
@@ -878,8 +877,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu
         public void Drop(IDropInfo pDropInfo)
         {
                 if (pDropInfo == null) { return; }
-                object vDragInfo = pDropInfo.Data;
-                var vDraggedPluVM = vDragInfo as PluVM;
+                var vDraggedPluVM = pDropInfo.Data as PluVM;
                 if (vDraggedPluVM != null)
                 {
                     var vSetThis = vDraggedPluVM.Model;

@@ -15,9 +15,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ValueConverte
 
         public object Convert(object pValue, Type pTargetType, object pArameter, System.Globalization.CultureInfo pCulture)
         {
-            string lValueString = pValue.ToString();
-
-            return ConvertHelper.SetDecimalPoint(lValueString, 3);
+            return ConvertHelper.SetDecimalPoint(pValue.ToString(), 3);
         }
 
         public object ConvertBack(object pValue, Type pTargetType, object pArameter, System.Globalization.CultureInfo pCulture)

@@ -282,8 +282,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Clerk
                 Items = new ObservableCollection<ClerkVM>();
                 foreach (ClerkDTO dto in pModel)
                 {
-                    ClerkVM vm = new ClerkVM(dto, this);
-                    Items.Add(vm);
+                    Items.Add(new ClerkVM(dto, this));
                 }
             }
             catch (Exception e_)

@@ -97,8 +97,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
             // #1. Initialize specific display range
             for (int i = pStartIndex; i <= pEndIndex; i++)
             {
-                Department pluModel = this.Model[i];
-                base.Items.Add(new DepartmentVM(pluModel, this.Owner));
+                base.Items.Add(new DepartmentVM(this.Model[i], this.Owner));
             }
         }
 
@@ -136,8 +135,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
             {
                 foreach (DepartmentVM viewModel in base.Items)
                 {
-                    Department dto = viewModel.ToDataTransferObject();
-                    this.Model.AddOrRefresh(dto);
+                    this.Model.AddOrRefresh(viewModel.ToDataTransferObject());
                 }
             }
 

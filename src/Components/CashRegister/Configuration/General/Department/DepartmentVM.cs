@@ -98,11 +98,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Depar
                     // Each department gets its own copy of the owner's groups, so a selection in
                     // one does not affect the others. Owner is not checked here and must be set
                     // before this is read.
-                    DepartmentGroupListVM dgs = this.Owner.Groups;
-                    this.mDepartmentGroups = new DepartmentGroupListVM(dgs);
+                    this.mDepartmentGroups = new DepartmentGroupListVM(this.Owner.Groups);
 
-                    int selectedGroup = this.Model.DepartmentGroupID;
-                    this.mDepartmentGroups.SelectGroupByID(selectedGroup);
+                    this.mDepartmentGroups.SelectGroupByID(this.Model.DepartmentGroupID);
                 }
 
                 return this.mDepartmentGroups;

@@ -101,9 +101,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu
             // pEndIndex is inclusive, so a page of 20 from index 0 runs through 0..19.
             for(int i = pStartIndex; i <= pEndIndex; i++)
             {
-                PluList pluListToUse = Model;
-                PluDTO model = pluListToUse[i];
-                Items.Add(new PluVM(model, Owner));
+                Items.Add(new PluVM(Model[i], Owner));
             }
         }
 
@@ -486,8 +484,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.General.Plu
             {
                 foreach(PluVM plu in Items)
                 {
-                    PluDTO dto = plu.ToDataTransferObject();
-                    Model.AddOrRefresh(dto);
+                    Model.AddOrRefresh(plu.ToDataTransferObject());
                 }
             }
 

@@ -52,14 +52,12 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
                     // with higher coordinates appear.
                     if (this.LayoutTable.RowDefinitions.Count < key.Model.CoordY)
                     {
-                        RowDefinition rowDefinition = new RowDefinition();
-                        this.LayoutTable.RowDefinitions.Add(rowDefinition);
+                        this.LayoutTable.RowDefinitions.Add(new RowDefinition());
                     }
 
                     if (this.LayoutTable.ColumnDefinitions.Count < key.Model.CoordX)
                     {
-                        ColumnDefinition columnDefinition = new ColumnDefinition();
-                        this.LayoutTable.ColumnDefinitions.Add(columnDefinition);
+                        this.LayoutTable.ColumnDefinitions.Add(new ColumnDefinition());
                     }
 
                     var tile = new Border()
@@ -212,8 +210,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
                                                         Width = pElementWidth
                                                     };
                     
-                    Binding captionBinding = new Binding("Caption");
-                    textBlock1.SetBinding(System.Windows.Controls.TextBlock.TextProperty, captionBinding);
+                    textBlock1.SetBinding(System.Windows.Controls.TextBlock.TextProperty, new Binding("Caption"));
                     textBlock1.TextWrapping = TextWrapping.Wrap;
                     textBlock1.VerticalAlignment = VerticalAlignment.Bottom;
                     textBlock1.HorizontalAlignment = HorizontalAlignment.Center;
@@ -349,10 +346,9 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
         {
             Path p = new Path();
 
-            string s = pPathDescription;
             TypeConverter converter =
                 TypeDescriptor.GetConverter(typeof(System.Windows.Media.Geometry));
-            p.Data = (Geometry)converter.ConvertFrom(s);
+            p.Data = (Geometry)converter.ConvertFrom(pPathDescription);
 
             p.Fill = System.Windows.Media.Brushes.Black;
             p.Stroke = new SolidColorBrush(System.Windows.Media.Colors.Black);

@@ -66,7 +66,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.ECR120
                         var lPluVM = item as PluVM;
                         if (lPluVM != null)
                         {
-                            ((ListVM<DepartmentVM>) lPluVM.DepartmentSelection).SelectedItem = lSelectedItem;
+                            lPluVM.DepartmentSelection.SelectedItem = lSelectedItem;
                         }
                     }
                 }

@@ -64,7 +64,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Plu.ECR220
                         PluVM plu = item as PluVM;
                         if (plu != null)
                         {
-                            ((ListVM<DepartmentVM>) plu.DepartmentSelection).SelectedItem = selectedDepartment;
+                            plu.DepartmentSelection.SelectedItem = selectedDepartment;
                         }
                     }
                 }

@@ -93,8 +93,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists.Fu
                 return;
 
             // Adds a new FunctionVM built from the dropped data, not the dragged instance itself.
-            FunctionVM lFunctionVM = new FunctionVM(pDropInfo.Data as FunctionVM);
-            this.Items.Add(lFunctionVM);
+            this.Items.Add(new FunctionVM(pDropInfo.Data as FunctionVM));
         }
       
     }

@@ -17,8 +17,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists.Pl
         /// </summary>
         private void RemovePluClicked(object pSender, RoutedEventArgs pE)
         {
-            var pluPopUpListView = PopUpPluList;
-            var plupopUplistVM = pluPopUpListView?.DataContext as PopUpPluListVM;
+            var plupopUplistVM = PopUpPluList?.DataContext as PopUpPluListVM;
             var plus = plupopUplistVM?.Plus;
             if (plus?.Items == null)
             {
