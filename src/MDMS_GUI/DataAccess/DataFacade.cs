@@ -670,17 +670,16 @@ namespace MDMS_GUI.DataAccess
         public GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM LoadJournal(CashRegister pCashRegister, Common_Journal.JournalModels.StandardJournal.Current.JournalFilter.DateFilter.DateFilterDTO pDateFilter)
         {
             SetIsDataLoading(true, LanguageManager.LanguageManager.GetValueByName("LoadingState_ReadingData"));
-            Common_Journal.JournalModels.StandardJournal.Current.StandardJournalDTO journal;
             try
             {
-                journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegister, pDateFilter);
+                var journal = ServiceFactory.Instance.CashregisterJournalService.Load(pCashRegister, pDateFilter);
                 pCashRegister.Journal = journal;
+                return new GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM(journal);
             }
             finally
             {
                 SetIsDataLoading(false);
             }
-            return new GUI_Common_Journal.JournalModels.StandardJournal.StandardJournalVM(journal);
         }
         #endregion
 

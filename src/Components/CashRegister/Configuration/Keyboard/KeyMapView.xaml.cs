@@ -343,7 +343,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
                 tButtonHeight -= 5;
 
                 // Fewer keys than rows or columns give a zero divisor, so the 70 minimum applies.
-                if (double.IsInfinity(tButtonWidth) || double.IsNaN(tButtonWidth) || double.IsInfinity(tButtonHeight) || double.IsNaN(tButtonHeight))
+                if (!double.IsFinite(tButtonWidth) || !double.IsFinite(tButtonHeight))
                 {
                     tButtonWidth = 0;
                     tButtonHeight = 0;

@@ -409,7 +409,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
                 sizeY -= 5;
 
                 // Fewer keys than rows or columns give a zero divisor, so the 70 minimum applies.
-                if (double.IsInfinity(sizeX) || double.IsNaN(sizeX) || double.IsInfinity(sizeY) || double.IsNaN(sizeY))
+                if (!double.IsFinite(sizeX) || !double.IsFinite(sizeY))
                 {
                     sizeX = 0;
                     sizeY = 0;

@@ -209,13 +209,14 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.ECRLoader.LoaderWizard.Elem
             return;
          }
 
-         Result = pE.Error == null ? pE.Result as IntegrationResultDTO : null;
-
          if (pE.Error != null)
          {
+            Result = null;
             SetErrorMessage("Integration abgebrochen. " + pE.Error.Message);
             return;
          }
+
+         Result = pE.Result as IntegrationResultDTO;
 
          // An error is shown only for NoIntegration. The validity detail is appended only when
          // some files failed validation.
