@@ -4,21 +4,25 @@ using System.Configuration;
 using System.IO;
 using System.Reflection;
 using MDMS_Common.AppConfigurations;
+using MDMS_Common.DTO.Cashregister;
 using MDMS_Common.DTO.SoftwareConfiguration.Theme;
 using MDMS_Common.DTO.System;
 using MDMS_Common.Helper;
 using MDMS_Core.Service;
 using MDMS_GUI.DataAccess;
+using MDMS_GUI.ViewModel.Components.CashRegister;
 using MDMS_GUI.ViewModel.Components.SoftwareUpdater;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareConfiguration;
 using MDMS_GUI.ViewModel.Modules.PlatformModules.SoftwareConfiguration.Theme;
+using MDMS_GUI.ViewModel.Modules.PlatformModules.Support.Mail;
 using Xunit;
 
 namespace MDMS.Tests
 {
     /// <summary>
     /// The start and the platform modules on a temporary data folder: the boot's steps
-    /// (BootstrapperVM.WriteCheck and SetVersion), the software configuration and the update tile.
+    /// (BootstrapperVM.WriteCheck and SetVersion), the software configuration, the update tile and
+    /// the mail feedback form.
     /// </summary>
     [Collection("AppSettings")]
     public class PlatformTests : IDisposable
@@ -111,6 +115,19 @@ namespace MDMS.Tests
             Assert.False(lUpdater.UpdateAvailable);
             Assert.Empty(lUpdater.ChangeLog);
             Assert.Null(DataFacade.Instance.DownloadNewVersion());
+        }
+
+        [Fact]
+        public void MailFeedbackFormListsTheRegistersAndSendsOnlyAFilledForm()
+        {
+            CashRegisterVM lRegister = new CashRegisterVM(new CashRegister { Serial = "4711" });
+            MailSupportVM lMail = new MailSupportVM(new[] { lRegister });
+            Assert.Same(lRegister, Assert.Single(lMail.AvailableCashregister));
+            Assert.False(lMail.SendCommand.CanExecute(null));
+
+            lMail.FeedbackInformation.Message = "Bitte Journal neu laden";
+            lMail.FeedbackInformation.CustomerInformation.EMailAdress = "kasse@example.com";
+            Assert.True(lMail.SendCommand.CanExecute(null));
         }
 
         private static void SetAppSetting(string pKey, string pValue)

@@ -29,12 +29,16 @@ namespace MDMS_GUI.ViewModel.Modules.PlatformModules.Support.Mail
 
         #region Con-Decon-structor
         /// <summary>
-        /// The register list is only stored privately. AvailableCashregister is a separate bindable
-        /// collection.
+        /// The registers are also copied into the bindable AvailableCashregister. The form, the
+        /// send command and its worker are ready once construction finishes.
         /// </summary>
         public MailSupportVM(IEnumerable<CashRegisterVM> pAvailableRegister)
         {
             AvailableRegister = pAvailableRegister;
+            AvailableCashregister = new ObservableCollection<CashRegisterVM>(pAvailableRegister);
+            FeedbackInformation = new FeedbackInformationVM();
+            InitBackgroundworker();
+            InitCommands();
         }
         #endregion
 
