@@ -98,6 +98,7 @@ namespace MDMS.Tests
             system.NumberHandlingSettings.DecimalPointPosition.SelectValue(DecimalPointPosition.Xxx);
             system.SecuritySettings.ZModePassword = "4711";
             system.TrackingOptions.TableAutoInc.SelectValue(YesNo.No);
+            Assert.Equal("Summe nur", system.TrackingOptions.InvoiceFormat.Selectable.Single(pItem => pItem.Value == DetailTotal.TotalOnly).Text);
             system.DrawerSetting.TimerSelection.SelectNumber(30);
             system.DateTimeFormatSetting.TimeFormat.SelectValue(TimeFormat.TwelveHours);
 

@@ -27,7 +27,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Tab
         private EnumVM<Enum.ECRConfigurationSwitches.YesNo> mTableNumberCompulsory;
 
         /// <summary>
-        /// One caption list is shared by every switch below.
+        /// One caption list is shared by every yes/no switch below. The invoice format, timing and
+        /// print switches show their values' own captions.
         /// </summary>
         private readonly List<string> yesNoCaptions = new List<string> { "Ja", "Nein" };
 
@@ -50,7 +51,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Tab
                 if (mInvoiceFormat == null)
                 {
                     mInvoiceFormat = new EnumVM<Enum.ECRConfigurationSwitches.DetailTotal>(
-                        "Configuration_InvoiceFormat", yesNoCaptions, "Legt fest, ob auf Tischrechnungen die einzelnen Positionen ausgeblendet, oder angezeigt werden sollen"
+                        "Configuration_InvoiceFormat", null, "Legt fest, ob auf Tischrechnungen die einzelnen Positionen ausgeblendet, oder angezeigt werden sollen"
                         );
                     mInvoiceFormat.SelectValue(Model.InvoiceFormat);
                 }
@@ -73,7 +74,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Tab
                 if (mInvoiceTiming == null)
                 {
                     mInvoiceTiming = new EnumVM<Enum.ECRConfigurationSwitches.ManualAuto>(
-                        "Configuration_InvoiceTiming", yesNoCaptions, ""
+                        "Configuration_InvoiceTiming", null, ""
                         );
                     mInvoiceTiming.SelectValue(Model.InvoiceTiming);
                 }
@@ -94,7 +95,7 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.ECRSystem.Tab
                 if (mInvoicePrint == null)
                 {
                     mInvoicePrint = new EnumVM<Enum.ECRConfigurationSwitches.InternalExternal>(
-                        "Configuration_InvoicePrint", yesNoCaptions, ""
+                        "Configuration_InvoicePrint", null, ""
                         );
                     mInvoicePrint.SelectValue(Model.InvoicePrint);
                 }
