@@ -174,8 +174,8 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.PopUpLists.Pl
                 return;
 
             // Refuses the drop once the list is full. For example, with a maximum of 20 and 20
-            // items already present, Effects is left unchanged.
-            if (GetProgrammingMD().MaxNumberPluOnPluList <= this.mPlus.Items.Count)
+            // items already present, Effects is left unchanged. Without metadata there is no limit.
+            if (GetProgrammingMD()?.MaxNumberPluOnPluList <= this.mPlus.Items.Count)
                 return;
 
 
