@@ -85,19 +85,19 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard
                     switch (tKeyboardKeyVM.Type)
                     {
                         case KeyboardKeyType.ArrowUp:
-                            tElementBorder.Child = GetPath("M0,0 L1,0 0.5,1Z");
+                            tElementBorder.Child = GetPath("M0,1 L1,1 0.5,0Z");
                             break;
 
                         case KeyboardKeyType.ArrowRight:
-                            tElementBorder.Child = GetPath("M0,0.5 L1,1 1,0Z");
-                            break;
-
-                        case KeyboardKeyType.ArrowDown:
                             tElementBorder.Child = GetPath("M0,0 L1,0.5 0,1Z");
                             break;
 
+                        case KeyboardKeyType.ArrowDown:
+                            tElementBorder.Child = GetPath("M0,0 L1,0 0.5,1Z");
+                            break;
+
                         case KeyboardKeyType.ArrowLeft:
-                            tElementBorder.Child = GetPath("M0,1 L1,1 0.5,0Z");
+                            tElementBorder.Child = GetPath("M0,0.5 L1,1 1,0Z");
                             break;
 
                         case KeyboardKeyType.Key1:

@@ -101,13 +101,13 @@ namespace MDMS_GUI.ViewModel.Components.CashRegister.Configuration.Keyboard.Keym
                                 tile.Child = GetPath("M0,0 L1,0 0.5,1Z");
                                 break;
                             case KeyboardKeyType.Up:
-                                tile.Child = GetPath("M0,0.5 L1,1 1,0Z");
+                                tile.Child = GetPath("M0,1 L1,1 0.5,0Z");
                                 break;
                             case KeyboardKeyType.Left:
-                                tile.Child = GetPath("M0,0 L1,0.5 0,1Z");
+                                tile.Child = GetPath("M0,0.5 L1,1 1,0Z");
                                 break;
                             case KeyboardKeyType.Right:
-                                tile.Child = GetPath("M0,1 L1,1 0.5,0Z");
+                                tile.Child = GetPath("M0,0 L1,0.5 0,1Z");
                                 break;
 
                             case KeyboardKeyType.Num1:
