@@ -48,12 +48,13 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.Tools
         /// </summary>
         private void SetTools()
         {
+            Tools = null;
             if (SelectedCashregister == null)
             {
                 return;
             }
-            // Tools is replaced only when the whole chain down to ExternalToolList is present.
-            // Otherwise it keeps its previous value.
+            // Tools is built only when the whole chain down to ExternalToolList is present.
+            // Otherwise it stays empty.
             if (
                   (SelectedCashregister != null) &&
                   (SelectedCashregister.Model != null) &&
@@ -71,6 +72,9 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.Tools
 
         public override void SetIsUseable()
         {
+            // Runs for every register change, before the module can be opened, so the tools
+            // are those of the current register.
+            SetTools();
             bool Exists = AnyToolsExists();
             // The tooltip stays empty when tools exist and gets the fixed text otherwise.
             string errormessage = "";
