@@ -65,6 +65,16 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.Tools
                 Tools = new ExternalToolListVM(SelectedCashregister.Model.CashregisterModel.Metadata.ExternalToolList);
             }
         }
+        /// <summary>
+        /// Also reached from the base constructor, so the module can be usable before it is
+        /// first opened, with the tools of the current register.
+        /// </summary>
+        protected override void OnCashregisterChanged(CashregisterChangedEventArgs pArgs)
+        {
+            SetTools();
+            base.OnCashregisterChanged(pArgs);
+        }
+
         public override void Init(bool pForceInitialization = false)
         {
             SetTools();
@@ -72,9 +82,6 @@ namespace MDMS_GUI.ViewModel.Modules.CashregisterModules.Tools
 
         public override void SetIsUseable()
         {
-            // Runs for every register change, before the module can be opened, so the tools
-            // are those of the current register.
-            SetTools();
             bool Exists = AnyToolsExists();
             // The tooltip stays empty when tools exist and gets the fixed text otherwise.
             string errormessage = "";
